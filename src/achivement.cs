@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public class achivement : MonoBehaviour
+{
+    private void Start()
+    {
+    }
+
+    private void Update()
+    {
+    }
+
+    /// <summary>
+    /// Runs option2, then opens the achievements UI on the GPGDemo attached to the object tagged
+    /// "main".
+    /// </summary>
+    private void OnMouseDown()
+    {
+        menu.Instance.option2();
+
+        GameObject.FindWithTag("main").GetComponent<GPGDemo>().OnShowAchievementsUI();
+    }
+}

@@ -1,0 +1,79 @@
+using UnityEngine;
+using System;
+
+/// <summary>
+/// Login reward based on days since the saved "PlayDate".
+/// </summary>
+public class dailyreward : MonoBehaviour {
+
+    // Use this for initialization
+    void Start () {
+        dayCheck();
+    }
+
+    public void dayCheck()
+    {
+        string playDateStr = PlayerPrefs.GetString("PlayDate");
+
+        // Convert.ToDateTime throws FormatException on a string it cannot parse, so a saved value
+        // that is missing or in the wrong form stops this check.
+        DateTime playDate = Convert.ToDateTime(playDateStr);
+
+        DateTime dateTimeNow = DateTime.Now;
+
+        Debug.Log("LastDay: " + playDate);
+        Debug.Log("CurrDay: " + dateTimeNow);
+
+        // Whole days elapsed. The checks are separate ifs, so after 7 or more days all three gifts
+        // are given: 100 + 200 + 300 = 600 points.
+        System.TimeSpan diff = dateTimeNow.Subtract(playDate);
+
+        if(diff.Days >= 1)
+        {
+            
+            giveGift();
+        }
+
+        if (diff.Days >= 3)
+        {           
+            giveGift3days();
+        }
+
+        if (diff.Days >= 7)
+        {
+            giveGift7days();
+        }
+        
+    }
+
+
+
+    private void giveGift()
+    {
+        rewardchoose.rewardnumber = 0;
+
+        Singleton<menu>.Instance.rewardup();
+
+        sigle.selectedpointttt += 100;
+        
+
+    }
+    private void giveGift3days()
+    {
+        rewardchoose.rewardnumber = 1;
+
+        Singleton<menu>.Instance.rewardup();
+
+        sigle.selectedpointttt += 200;
+    }
+
+    private void giveGift7days()
+    {
+        rewardchoose.rewardnumber = 2;
+
+        Singleton<menu>.Instance.rewardup();
+
+        sigle.selectedpointttt += 300;
+    }
+
+}

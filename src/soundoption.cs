@@ -1,0 +1,66 @@
+using UnityEngine;
+using System.Collections;
+using DG;
+using DG.Tweening;
+
+/// <summary>
+/// Plays one of two clips when the option panel opens and closes, driven by the static ddda flag
+/// rather than by menu events.
+/// </summary>
+public class soundoption : MonoBehaviour {
+public static int ddda;
+public AudioClip SopClip = null;
+public AudioClip SopClip1 = null;
+	// Use this for initialization
+	void Start () {
+	
+		ddda = 1;
+
+		StartCoroutine (soundop ());
+
+	}
+	
+	void OnMouseDown () {
+		Singleton<menu>.Instance.option1 ();
+		sigle.optionopen = true;
+
+		ddda = 2;
+
+	}
+
+	private IEnumerator soundop(){
+		while (true) {
+		
+			// ddda 2 means opened; each coroutine waits for the opposite state, then starts the
+			// other, so every open and close plays one clip.
+			if (ddda == 2) {
+				if (effectsound.soundban == 1f) {
+					GetComponent<AudioSource> ().clip = SopClip;
+					GetComponent<AudioSource>().Play ();
+				
+				}
+
+				// Awaiting the nested coroutine means each toggle adds one level to the coroutine
+				// chain.
+				yield return StartCoroutine (soundop1 ());
+
+		}
+			yield return null;
+		}
+	}
+	private IEnumerator soundop1(){
+		while (true) {
+			if (ddda == 1) {
+				if (effectsound.soundban == 1f) {
+					GetComponent<AudioSource> ().clip = SopClip1;
+					GetComponent<AudioSource>().Play ();
+				
+				}
+				yield return StartCoroutine (soundop ());
+			}
+		yield return null;
+	}
+
+}
+
+}
