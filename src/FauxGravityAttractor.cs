@@ -18,7 +18,7 @@ public class FauxGravityAttractor : MonoBehaviour
         Vector3 gravityUp = (body.position - transform.position).normalized;
         Vector2 oursss = (Vector2)(body.position - transform.position);
         Vector2 oappppp = (Vector2)body.right;
-        Vector2 oqqqqq = (Vector2)-body.right;
+        Vector2 oqqqqq = (Vector2)(-body.right);
         FauxGravityBody.rotiaion = false;
         // Rotating the velocity 90 degrees gives the two normals. The normal with the larger dot
         // against the offset from the planet decides the spin direction.

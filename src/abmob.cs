@@ -17,6 +17,7 @@ public class abmob :  Singleton<abmob>
         // carries across sessions.
         count = PlayerPrefs.GetInt("counts");
         interstitial = new InterstitialAd("ca-app-pub-0000000000000000/0000000000");
+        interstitial.OnAdClosed += EventAdClose;
         AdRequest request1 = new AdRequest.Builder()
          .Build();
         interstitial.LoadAd(request1);

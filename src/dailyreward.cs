@@ -14,6 +14,7 @@ public class dailyreward : MonoBehaviour {
     public void dayCheck()
     {
         string playDateStr = PlayerPrefs.GetString("PlayDate");
+        PlayerPrefs.SetString("PlayDate", DateTime.Now.ToString());
 
         // Convert.ToDateTime throws FormatException on a string it cannot parse, so a saved value
         // that is missing or in the wrong form stops this check.
