@@ -377,7 +377,7 @@ public static class Scene
     static GameObject Root<T>(string name, string tag = "danger") where T : Component
     {
         GameObject root = Obj(name, prefabs, 0, 0, 10, tag);
-        root.AddComponent<SphereCollider>().radius = 0.22f;
+        root.AddComponent<SphereCollider>().radius = 0.15f;
         root.AddComponent<T>();
         return root;
     }
