@@ -42,5 +42,11 @@ public class RunTests
         Assert.True(generater.High > 20);
         Assert.True(game.Get<Canvas>("scorecanvas").enabled);
         Assert.Equal(sigle.gamepoint.ToString(), game.Get<UnityEngine.UI.Text>("scoretext").text);
+        // When the hold ends, the tail's emission eases back to its resting rate.
+        var tail = game.Get<ParticleSystem>("tail");
+        game.Run("press"); game.Frames(5);
+        Assert.Equal(300f, tail.emission.rateOverTime.constant);
+        game.Run("release"); game.Frames(30);
+        Assert.InRange(tail.emission.rateOverTime.constant, 20f, 40f);
     }
 }
