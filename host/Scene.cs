@@ -54,6 +54,8 @@ public static class Scene
         Camera camera = cam.AddComponent<Camera>();
         camera.orthographicSize = 3.8f;
         GameObject gameui = Obj("gameui", cam.transform, 0, 0, 10);
+        // menu first: its Start sets the panels' targets before dailyreward's Start slides one up.
+        var menuPanels = gameui.AddComponent<menu>();
         // The menu screen's UI stays in the world at the origin.
         GameObject menuui = Obj("menuui", null, 0, 0, 0);
         prefabs = Obj("prefabs", null, 0, 0, 0).transform;
@@ -266,7 +268,6 @@ public static class Scene
         effects.mute5 = muted[4]; effects.mute6 = muted[5]; effects.mute7 = muted[6]; effects.mute8 = muted[7];
 
         // Game-over, pause and mission panels follow the camera.
-        var menuPanels = gameui.AddComponent<menu>();
         menuPanels.gameo = Obj("gameo", gameui.transform, 12, 2.62f, -1);
         menuPanels.scorebord = Obj("scorebord", gameui.transform, -12, 1.244f, -1);
         menuPanels.hiscorebord = Obj("hiscorebord", gameui.transform, 12, 0.2f, -1);

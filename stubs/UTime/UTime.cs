@@ -1,4 +1,4 @@
-// Stand-in for the UTime network-time plugin: no network; answers at once with this machine's clock.
+// Stand-in for the UTime network-time plugin: no network; answers on the next frame (after every Start) with this machine's clock.
 using System;
 using UnityEngine;
 
@@ -8,9 +8,13 @@ namespace Assets.UTime
     {
         public static void GetUtcTimeAsync(Action<bool, string, DateTime> callback)
         {
-            DateTime now = DateTime.UtcNow;
-            Debug.Log("UTime: GetUtcTimeAsync -> " + now.ToString("o"));
-            callback(true, null, now);
+            FrameDriver.AddTicker(() =>
+            {
+                DateTime now = DateTime.UtcNow;
+                Debug.Log("UTime: GetUtcTimeAsync -> " + now.ToString("o"));
+                callback(true, null, now);
+                return false;
+            });
         }
 
         public static void HasConnection(Action<bool> callback)
