@@ -22,6 +22,9 @@ public sealed class Game : IDisposable
     {
         File.WriteAllLines(Prefs, saved.Select(p => (p.value is int ? "i" : p.value is float ? "f" : "s") + "\t" + p.key + "\t" + Convert.ToString(p.value, System.Globalization.CultureInfo.InvariantCulture)));
         Console.SetOut(log);
+        // The store's receipts outlive a start of the program; a new Game is a new device.
+        UnityEngine.Purchasing.StoreStandIn.Reset();
+        UnityEngine.Advertisements.Advertisement.nextResult = null;
         Start(seed);
     }
 
@@ -52,8 +55,6 @@ public sealed class Game : IDisposable
     {
         foreach (var (field, value) in firstValues)
             field.SetValue(null, value is IList list && !(value is Array) ? Activator.CreateInstance(value.GetType(), list) : value);
-        UnityEngine.Purchasing.StoreStandIn.Reset();
-        UnityEngine.Advertisements.Advertisement.nextResult = null;
     }
 
     public void Run(string command, string arg = "") => Program.Run(command, arg);

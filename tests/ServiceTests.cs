@@ -61,6 +61,12 @@ public class ServiceTests
         Assert.Contains("InterstitialAd: destroyed", game.Log);
         Assert.False(game.Find("adremove").activeSelf);
         Assert.Equal(1, PlayerPrefs.GetInt("adremovee"));
+
+        // The store reports the purchase at the next start, so the ads stay away.
+        game.Start();
+        game.Frames(2);
+        Assert.Equal(2, Count(game, "BannerView: destroyed"));
+        Assert.False(game.Find("adremove").activeSelf);
     }
 
     [Fact]
