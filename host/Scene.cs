@@ -226,10 +226,6 @@ public static class Scene
         Button("RewardMovie", upUi.transform, 0, -3.2f).AddComponent<RewardMovie>();
         var info = Button("Informationout", menuui.transform, 8.2f, -3f, 9).AddComponent<Informationout>();
         Handler("infoout", menuui.transform, -8.2f, -3f, () => Informationout.Instance.infoout()).transform.localPosition = new Vector3(-8.2f, -3f, 9);
-        var hiscoreText = Obj("hiscore", upUi.transform, 0, 1.5f, 0);
-        hiscoreText.AddComponent<hiscore>().scoretext = hiscoreText.AddComponent<TextMesh>();
-        var scoreText = Obj("score", upUi.transform, 0, 1f, 0);
-        scoreText.AddComponent<score>().scoretext = scoreText.AddComponent<TextMesh>();
         var pointsText = Obj("starscore", upUi.transform, 1.5f, 1f, 0);
         pointsText.AddComponent<starscore>().scoretext = pointsText.AddComponent<TextMesh>();
 
@@ -278,6 +274,11 @@ public static class Scene
         menuPanels.option = option;
         menuPanels.Exitbar = exitbar;
         menuPanels.dailyreward = reward;
+        // The best and last scores are shown on the game-over boards.
+        var hiscoreText = Obj("hiscore", menuPanels.hiscorebord.transform, 0, 0, 0);
+        hiscoreText.AddComponent<hiscore>().scoretext = hiscoreText.AddComponent<TextMesh>();
+        var scoreText = Obj("score", menuPanels.scorebord.transform, 0, 0, 0);
+        scoreText.AddComponent<score>().scoretext = scoreText.AddComponent<TextMesh>();
         Button("returnbuttun", menuPanels.manuo.transform, -0.6f, 0).AddComponent<returnbuttun>();
         Button("menubuttun", menuPanels.manuo.transform, 0.6f, 0).AddComponent<menubuttun>();
         Button("onemorerestartad", menuPanels.onemore.transform, 0, 0).AddComponent<onemorerestartad>();
