@@ -1195,12 +1195,12 @@ public class subgenerater : MonoBehaviour
         df = generater.High;
         while (true)
         {
-            // While deadline.fgn is 2, the threshold drops to 8, so any High of 8.01 or more
-            // starts the next placement at once. The extra yield costs one frame, and the High
-            // check below still runs in the same loop pass without retesting fgn.
+            // While deadline.fgn is 2, the threshold drops below the reset High of 8, so after
+            // one frame a fresh Set1 starts, which waits for the next code generater chooses and
+            // lays it out as at the first start.
             if (deadline.fgn == 2)
             {
-                df = 8;
+                df = 7;
                 yield return null;
             }
             // The next placement starts once High has risen past its value at the time of

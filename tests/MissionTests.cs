@@ -96,5 +96,7 @@ public class MissionTests
         game.Frames(100);
         Assert.True(sigle.misssion);
         Assert.Equal(18, generater.i);
+        Assert.True(game.Find("mplanet2graw(Clone)").activeSelf); // mission 18's cluster is laid out
+        Assert.True(sigle.gamepoint >= 1);
     }
 }
