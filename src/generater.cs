@@ -147,7 +147,9 @@ public class generater : MonoBehaviour {
        
        if(!controlv3.checkhyper)
        { 
-            if(pplayer.transform.position.y>= High)
+            // In mission mode High waits for the first point (see below), so until then a
+            // crossing whose mission layout is already chosen is not counted again.
+            if(pplayer.transform.position.y>= High && !(sigle.misssion && sigle.gamepoint<1 && i==missionnumber))
             {
                 // Crossing the threshold counts as one more item to make, even when controlchange
                 // is off.

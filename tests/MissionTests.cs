@@ -50,6 +50,7 @@ public class MissionTests
         Assert.Equal(17, generater.i);
         Assert.True(sigle.gamepoint >= 1);
         Assert.Equal(38f, generater.High);
+        Assert.True(generater.gsped < 5); // a step per threshold, not per frame spent above it
         Assert.True(Goal(game, 8 - 11).activeSelf);
         Assert.True(Goal(game, 38 - 11).activeSelf);
     }
