@@ -11,13 +11,11 @@ public class GPGDemo : Singleton<GPGDemo>
     private void Start()
     {
         PlayGamesPlatform.Activate();
-        this.LogIn();
         // wow3 is read from "achive1wow" and is 0 if it was never saved; wow1 is fixed at 100.
         GPGDemo.wow3 = (float)PlayerPrefs.GetFloat("achive1wow");
         GPGDemo.wow1 = 100f;
-        // Runs right after LogIn starts; sign-in is asynchronous, so this report may go out before
-        // authentication finishes.
-        this.Unlockachive2();
+        // Sign-in is asynchronous; achievement 2 is reported once it has succeeded.
+        this.LogIn();
     }
 
     public void LogIn()
@@ -28,6 +26,7 @@ public class GPGDemo : Singleton<GPGDemo>
             if (success)
             {
                 Debug.Log("Login Sucess");
+                this.Unlockachive2();
                 return;
             }
             Debug.Log("Login failed");

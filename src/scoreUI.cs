@@ -13,13 +13,12 @@ public class scoreUI : MonoBehaviour
         this.oldScore = 0;
         this.score = 0;
         this.Canvas.GetComponent<Canvas>().enabled = false;
-        base.StartCoroutine(this.ableui1());
-        // Scoreui is assigned after the coroutine starts; this works because the coroutine's first
-        // check runs before it yields, and it needs mainstart to be 2.
         this.Scoreui = this.Canvas.GetComponent<Canvas>();
         this.Scoretext = this.scoretext.GetComponent<Text>();
         this.scoretextorgine = this.Scoretextorgine.GetComponent<Text>();
         this.scoreani.SetBool("scoreup", false);
+        // Started last: its first check runs at once and, with mainstart at 2, uses the fields above.
+        base.StartCoroutine(this.ableui1());
     }
 
     /// <summary>
