@@ -178,6 +178,11 @@ public class subgenerater : MonoBehaviour
                         planetObj = ObjectPoolManager.Instance.Get("item");
                         planetObj.transform.position = new Vector3(cameraPositionChange + Random.Range(-2f, 2f), generater.High + 5f, 10f);
                     }
+                    else
+                    {
+                        planetObj = ObjectPoolManager.Instance.Get("two starw");
+                        planetObj.transform.position = new Vector3(Random.Range(-0.3f, 0.3f), generater.High + 5f, 10f);
+                    }
                 }
                 else
                 {
@@ -975,6 +980,7 @@ public class subgenerater : MonoBehaviour
                     if (sigle.gameitemmake % 5 == 0)
                     {
                         planetObj = ObjectPoolManager.Instance.Get("jupiter");
+                        planetObj.transform.position = new Vector3(Random.Range(-0.95f, 1f), generater.High + 5f, 10f);
                         ObjectPoolManager.Instance.gos.Add(planetObj.transform.GetChild(0).gameObject);
                     }
                     else
@@ -990,7 +996,6 @@ public class subgenerater : MonoBehaviour
                     planetObj.transform.position = new Vector3(Random.Range(-0.95f, 1f), generater.High + 5f, 10f);
                     ObjectPoolManager.Instance.gos.Add(planetObj.transform.GetChild(0).gameObject);
                 }
-                ObjectPoolManager.Instance.gos.Add(planetObj.transform.GetChild(0).gameObject);
                 planetObj.transform.GetChild(0).GetChild(0).gameObject.GetComponent<linestarather>().linemake();
                 ch1 = generater.i1;
                 yield return StartCoroutine(wait());
