@@ -93,9 +93,9 @@ public class deadline : Singleton<deadline>
         if (returnbuttun.fgi == 2)
         {
             ObjectPoolManager.Instance.Free(gameObject);
-            // GetChild throws when there is no child rather than returning null, so the else
-            // branch is only reached if the child object itself compares equal to null.
-            GameObject go = gameObject.transform.GetChild(0).gameObject;
+            // The same rule as the recycle test above: a direct "platibl" child means child 0 is
+            // the piece registered in gos, otherwise the first grandchild is.
+            Transform go = gameObject.transform.Find("platibl");
             if (go != null)
             {
                 ObjectPoolManager.Instance.gos.Remove(gameObject.transform.GetChild(0).gameObject);
@@ -135,7 +135,7 @@ public class deadline : Singleton<deadline>
             obj.transform.position = endposition;
 
             ObjectPoolManager.Instance.Free(gameObject);
-            GameObject go = gameObject.transform.GetChild(0).gameObject;
+            Transform go = gameObject.transform.Find("platibl");
             if (go != null)
             {
                 ObjectPoolManager.Instance.gos.Remove(gameObject.transform.GetChild(0).gameObject);

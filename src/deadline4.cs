@@ -65,7 +65,7 @@ public class deadline4 : MonoBehaviour
 
         if (returnbuttun.fgi == 2)
         {
-            GameObject go = gameObject.transform.GetChild(0).gameObject;
+            Transform go = gameObject.transform.Find("platibl");
             if (go != null)
             {
                 ObjectPoolManager.Instance.gos.Remove(gameObject.transform.GetChild(0).gameObject);
@@ -114,7 +114,7 @@ public class deadline4 : MonoBehaviour
             GameObject obj = ObjectPoolManager.Instance.Get("planeteffect");
             obj.transform.position = endposition;
 
-            GameObject go = gameObject.transform.GetChild(0).gameObject;
+            Transform go = gameObject.transform.Find("platibl");
             if (go != null)
             {
                 ObjectPoolManager.Instance.gos.Remove(gameObject.transform.GetChild(0).gameObject);
