@@ -37,6 +37,8 @@ public class pushmanager : MonoBehaviour
         // Hours until 20:00 local time: at 15:00 this is 5, so interval+24 lands on 20:00
         // tomorrow. After 20:00 it goes negative, which still gives 20:00 on the target day.
         interval = 20- time.ToLocalTime().Hour;
+        // Days counted from year 1, so the tiers below hold across a month's or a year's end.
+        int today = (int)(time.ToLocalTime().Date.Ticks / TimeSpan.TicksPerDay);
 
         if (success)
         {
@@ -45,7 +47,7 @@ public class pushmanager : MonoBehaviour
             if (playcheck == 0)
             {
                
-                firststartdate = time.ToLocalTime().Day;
+                firststartdate = today;
                 PlayerPrefs.SetInt("firststartdate", firststartdate);
                 noticclass.ScheduleCustom0(interval+24);
                 noticclass.ScheduleCustom1(interval + 48);
@@ -58,12 +60,12 @@ public class pushmanager : MonoBehaviour
 
             }
 
-            // Day-of-month tiers, first start on day 10: days 11-12 give reward 1, days 13-14 give
-            // reward 2, day 16 on gives reward 3. Each tier needs the previous one recorded in
+            // Day tiers from the first start's day: 1-2 days on give reward 1, 3-4 days on give
+            // reward 2, 6 days on gives reward 3. Each tier needs the previous one recorded in
             // daynext, and the returns grant at most one per launch.
-            if (firststartdate < time.ToLocalTime().Day   )
+            if (firststartdate < today   )
             {
-                if (time.ToLocalTime().Day <= firststartdate +2  &&daycheck == 0)
+                if (today <= firststartdate +2  &&daycheck == 0)
                 {
                     daycheck++;
                     PlayerPrefs.SetInt("daynext", daycheck);
@@ -76,9 +78,9 @@ public class pushmanager : MonoBehaviour
                     return;
                 }
             }
-            if ((firststartdate + 2) < time.ToLocalTime().Day   )
+            if ((firststartdate + 2) < today   )
             {
-                if (time.ToLocalTime().Day <= firststartdate + 4 &&  daycheck == 1)
+                if (today <= firststartdate + 4 &&  daycheck == 1)
                 {
                     daycheck++;
                     PlayerPrefs.SetInt("daynext", daycheck);
@@ -89,7 +91,7 @@ public class pushmanager : MonoBehaviour
                     return;
                 }
             }
-            if ((firststartdate + 5) < time.ToLocalTime().Day &&  daycheck == 2)
+            if ((firststartdate + 5) < today &&  daycheck == 2)
             {
 
                 daycheck++;
