@@ -25,7 +25,12 @@ public class IGAWBootstrap : MonoBehaviour {
     {
         IgaworksUnityPluginAOS.InitPlugin();
          IgaworksUnityPluginAOS.Common.startSession();
-           IgaworksUnityPluginAOS.Common.setUserId("user10001");
+           // Each install reports its own id, made once and kept under "userid".
+           if (!PlayerPrefs.HasKey("userid"))
+           {
+               PlayerPrefs.SetString("userid", System.Guid.NewGuid().ToString("N"));
+           }
+           IgaworksUnityPluginAOS.Common.setUserId(PlayerPrefs.GetString("userid"));
     }
 
     /// <summary>

@@ -105,5 +105,12 @@ public class ServiceTests
         // The stand-in's open-session flag outlives a test's start in this process, hence " (...)" notes are cut.
         string[] sessions = game.Log.Split('\n').Where(l => l.StartsWith("Igaworks: ") && l.Contains("Session")).Select(l => l.Split(" (")[0].Trim()).ToArray();
         Assert.Equal(new[] { "Igaworks: startSession", "Igaworks: endSession", "Igaworks: startSession", "Igaworks: endSession" }, sessions);
+
+        // The user id is this install's: kept across starts, another on another install.
+        string id = IgaworksUnityAOS.IgaworksUnityPluginAOS.Common.userId;
+        game.Start();
+        Assert.Equal(id, IgaworksUnityAOS.IgaworksUnityPluginAOS.Common.userId);
+        using (new Game())
+            Assert.NotEqual(id, IgaworksUnityAOS.IgaworksUnityPluginAOS.Common.userId);
     }
 }
