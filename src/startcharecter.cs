@@ -73,8 +73,9 @@ public class startcharecter : MonoBehaviour {
 		adad = path.cchack;
 		addd = (int)adad;
 		chrecter[addd].SetActive(true);
-		controlv3.hyperp=chrecter[addd].transform. Find ("derection");
-		yield return StartCoroutine(chselect());
+		controlv3.hyperp=chrecter[addd].transform. Find ("hyperm");
+		// Ends here, so chselect1 ends too and the waiting chselect goes on polling.
+		yield break;
 	}
 	// Update is called once per frame
 	void Update () {

@@ -58,6 +58,7 @@ public class ShopTests
         Assert.True(game.Find("charecter1").activeSelf);
         Assert.False(game.Find("charecter0").activeSelf);
         Assert.Equal(new Color(0.9451f, 0.3529f, 0.1412f, 1f), startcharecter.trailercolor);
+        Assert.Same(game.Find("charecter1").transform.Find("hyperm"), controlv3.hyperp);
         game.Start();
         Assert.Equal(1f, PlayerPrefs.GetFloat("ccc"));
         Assert.True(game.Find("charecter1").activeSelf);
