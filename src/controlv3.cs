@@ -585,7 +585,7 @@ var Cp = cameraposition.GetComponent<Camera>();
 		FauxGravityAttractor.gravity = gspeed;
 		// Speed cap starts at 3.5 and rises 0.014 per gsped. After it passes 5.3 it stays fixed at
 		// 5.2.
-		if(gsize <= 5.3f)
+		if(3.5f + generater.gsped * 0.014f <= 5.3f)
 		{gsize= 3.5f + generater.gsped * 0.014f;}
 		else{gsize= 5.2f;}
 		if (rigy.velocity.magnitude >= gsize) 

@@ -21,7 +21,6 @@ public class item : MonoBehaviour
         this.TR.enabled = false;
         this.TR.startColor = new Color(1f, 1f, 1f, 0f);
         this.TR.endColor = new Color(1f, 1f, 1f, 0f);
-        base.StartCoroutine(this.trailstart());
     }
 
     /// <summary>
@@ -49,8 +48,8 @@ public class item : MonoBehaviour
         this.TR.enabled = true;
 
         // Yoyo tween with infinite loops, so trailalpha swings between its current value and 1
-        // every 0.8 s until the tween is killed.
-        DOTween.To(() => this.trailalpha, delegate(float x)
+        // every 0.8 s until OnDisable kills it.
+        this.alphaTween = DOTween.To(() => this.trailalpha, delegate(float x)
         {
             this.trailalpha = x;
         }, 1f, 0.8f).SetLoops(-1, LoopType.Yoyo);
@@ -106,13 +105,17 @@ public class item : MonoBehaviour
 
     private void OnDisable()
     {
+        if (this.alphaTween != null)
+        {
+            this.alphaTween.Kill();
+        }
         this.TR = this.itemtrail.GetComponent<TrailRenderer>();
         this.TR.enabled = false;
     }
 
     /// <summary>
-    /// Trail restarts hidden and trailstart starts again, since disabling the object stops its
-    /// coroutines.
+    /// Trail restarts hidden and trailstart starts on every enable, the first one included, since
+    /// disabling the object stops its coroutines.
     /// </summary>
     private void OnEnable()
     {
@@ -136,6 +139,8 @@ public class item : MonoBehaviour
     private TrailRenderer TR;
 
     private Material trailM;
+
+    private Tweener alphaTween;
 
     private Color Tcolor;
 }

@@ -73,7 +73,7 @@ public GameObject paticler;
 		else {
 			mainp.startLifetime = lifetimepaticle;
 			emitp.rateOverTime = faa;
-			mainp.startSpeed = 0.7f;
+			mainp.startSpeed = sspidpaticle;
 			// Upgrade rates outside 0..20 fall back to fixed values, so a bad saved rate cannot
 			// blow up emission.
 			if (mratep >= 0f && mratep <= 20f) {

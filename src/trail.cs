@@ -53,8 +53,9 @@ public class trail : Singleton<trail>
     {
         trai = GetComponent<TrailRenderer>();
 
-        // A restart does not stop the coroutine that is already running, so both keep driving the
-        // same renderer.
+        // The running coroutines never end, so they stop first and only the new one drives the
+        // renderer.
+        StopAllCoroutines();
         StartCoroutine(trailestart());
     }
     IEnumerator traile()

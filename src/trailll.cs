@@ -29,6 +29,8 @@ public class trailll : Singleton<trailll>
     {
         traiww = GetComponent<TrailRenderer>();
 
+        // The trail coroutines never end, so the running ones stop before a fresh one starts.
+        StopAllCoroutines();
         StartCoroutine( trailestart22());
     }
 

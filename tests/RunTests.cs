@@ -48,5 +48,39 @@ public class RunTests
         Assert.Equal(300f, tail.emission.rateOverTime.constant);
         game.Run("release"); game.Frames(30);
         Assert.InRange(tail.emission.rateOverTime.constant, 20f, 40f);
+        Assert.Equal(0.8f + paticle.sspidin, tail.main.startSpeed.constant, 3); // with the pickups' upgrade
+    }
+
+    [Fact]
+    public void At_a_high_game_speed_the_swing_speed_stays_capped_at_5_2()
+    {
+        using var game = new Game(seed: 3);
+        game.Click("mainstart");
+        game.Frames(200);
+        generater.gsped = 200; // 3.5 + 200 * 0.014 is past 5.3
+        var body = game.Find("player").GetComponent<Rigidbody>();
+        for (int k = 0; k < 25; k++)
+        {
+            game.Frames(1);
+            Assert.True(body.velocity.magnitude < 5.21f, "speed " + body.velocity.magnitude);
+        }
+    }
+
+    [Fact]
+    public void A_double_tap_on_start_and_pooled_pickups_leave_nothing_running_twice()
+    {
+        using var game = new Game(seed: 3);
+        game.Click("mainstart");
+        game.Click("mainstart");
+        Assert.Equal(1, Game.Running(game.Get<trailll>("trailll")));
+        for (int k = 0; k < 3; k++)
+        {
+            item pickup = ObjectPoolManager.Instance.Get("item").GetComponent<item>();
+            game.Frames(20);
+            Assert.Equal(1, Game.Tweens(pickup));
+            pickup.gameObject.SetActive(false); // collected
+            game.Frames(1);
+            Assert.Equal(0, Game.Tweens(pickup));
+        }
     }
 }

@@ -118,6 +118,12 @@ namespace DG.Tweening
 			return this;
 		}
 
+		// Stops the tween where it is; a killed tween never runs again.
+		public void Kill()
+		{
+			Stop();
+		}
+
 		public Tweener SetAs(TweenParams tweenParams)
 		{
 			if (tweenParams.hasEase)
