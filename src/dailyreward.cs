@@ -16,9 +16,9 @@ public class dailyreward : MonoBehaviour {
         string playDateStr = PlayerPrefs.GetString("PlayDate");
         PlayerPrefs.SetString("PlayDate", DateTime.Now.ToString());
 
-        // Convert.ToDateTime throws FormatException on a string it cannot parse, so a saved value
-        // that is missing or in the wrong form stops this check.
-        DateTime playDate = Convert.ToDateTime(playDateStr);
+        // Nothing saved yet (the first start) counts as today. Convert.ToDateTime throws
+        // FormatException on a saved value in the wrong form, which stops this check.
+        DateTime playDate = playDateStr == "" ? DateTime.Now : Convert.ToDateTime(playDateStr);
 
         DateTime dateTimeNow = DateTime.Now;
 

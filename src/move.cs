@@ -25,7 +25,7 @@ public class move : MonoBehaviour {
 		// Moves left until it reaches the start x.
 		transform.Translate (Vector3.left * 5f * Time.deltaTime *0.7f);
 			if (transform.localPosition.x - start1.x <= 0) {
-				// Each turn nests a further coroutine and never returns.
+				// ove2 returns here at the far turn.
 				yield return StartCoroutine (ove2 ());
 			}
 
@@ -39,7 +39,7 @@ public class move : MonoBehaviour {
 			transform.Translate (Vector3.left * 5f * Time.deltaTime *-0.7f);
 			// Turns back once it is 3 units from the start.
 			if (transform.localPosition.x - start1.x >= 3f) {
-				yield return StartCoroutine (ove ());
+				yield break;
 			}
 
 

@@ -31,8 +31,8 @@ public AudioClip SopClip1 = null;
 	private IEnumerator soundop(){
 		while (true) {
 		
-			// ddda 2 means opened; each coroutine waits for the opposite state, then starts the
-			// other, so every open and close plays one clip.
+			// ddda 2 means opened; soundop waits for it, then soundop1 waits for the close and
+			// returns here, so every open and close plays one clip.
 			if (ddda == 2) {
 				if (effectsound.soundban == 1f) {
 					GetComponent<AudioSource> ().clip = SopClip;
@@ -40,8 +40,6 @@ public AudioClip SopClip1 = null;
 				
 				}
 
-				// Awaiting the nested coroutine means each toggle adds one level to the coroutine
-				// chain.
 				yield return StartCoroutine (soundop1 ());
 
 		}
@@ -56,7 +54,7 @@ public AudioClip SopClip1 = null;
 					GetComponent<AudioSource>().Play ();
 				
 				}
-				yield return StartCoroutine (soundop ());
+				yield break;
 			}
 		yield return null;
 	}
