@@ -61,8 +61,8 @@ public sealed class Game : IDisposable
     // waiting on a nested one.
     static IList Driver(string field) => (IList)typeof(FrameDriver).GetField(field, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
     static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-    public static int Tweens(MonoBehaviour owner) => Driver("tickers").Cast<Func<bool>>().Count(t => t.Target is DG.Tweening.Tweener && Field(t.Target, "target") == owner);
-    public static int Running(MonoBehaviour owner) => Driver("coroutines").Cast<Coroutine>().Count(c => Field(c, "owner") == owner);
+    public static int Tweens(MonoBehaviour owner) => Driver("tickers").Cast<Func<bool>>().Count(t => t.Target is DG.Tweening.Tweener && ReferenceEquals(Field(t.Target, "target"), owner));
+    public static int Running(MonoBehaviour owner) => Driver("coroutines").Cast<Coroutine>().Count(c => ReferenceEquals(Field(c, "owner"), owner));
 
     public void Run(string command, string arg = "") => Program.Run(command, arg);
     public void Frames(int n) => Run("frames", n.ToString());
