@@ -35,8 +35,7 @@ public class effectsound : MonoBehaviour
     {
         effectsound.soundban = this.cc;
         // Sound is on: the ban marker is hidden and every source is unmuted.
-        bool flag = this.cc == 1f;
-        if (flag)
+        if (this.cc == 1f)
         {
             this.bane.enabled = false;
             this.audios5.mute = false;
@@ -51,8 +50,7 @@ public class effectsound : MonoBehaviour
             this.audios9.mute = false;
         }
         // Sound is off: the ban marker is shown and every source is muted.
-        bool flag2 = this.cc == -1f;
-        if (flag2)
+        if (this.cc == -1f)
         {
             this.bane.enabled = true;
             this.audios5.mute = true;

@@ -634,13 +634,11 @@ public class generater : MonoBehaviour {
                         {
                         // The float overload of Random.Range includes both ends, so the step falls
                         // between 2.8 and 4.
-                        float ttt = UnityEngine.Random.Range(2.8f,4);
-                        High += ttt;
+                        High += UnityEngine.Random.Range(2.8f,4);
                         }
                         else if(sigle.gamepoint>90 )
                         {
-                        float ttt = UnityEngine.Random.Range(1.5f,3);
-                        High += ttt;
+                        High += UnityEngine.Random.Range(1.5f,3);
                         }
                     }
                }

@@ -89,8 +89,7 @@ public class item : MonoBehaviour
                 item.iphy += 1f;
             }
             this.itemposition = base.transform.position;
-            GameObject gameObject = ObjectPoolManager.Instance.Get("effectitem");
-            gameObject.transform.position = this.itemposition;
+            ObjectPoolManager.Instance.Get("effectitem").transform.position = this.itemposition;
             sigle.selectedpoint++;
             sigle.selecpoint++;
             generater.soundset = 1;

@@ -58,8 +58,7 @@ public class linecol : MonoBehaviour
     /// </summary>
     private void OnEnable()
     {
-        bool flag = this.m_Collider != null;
-        if (flag)
+        if (this.m_Collider != null)
         {
             this.lineb.material = this.linesfirst;
             this.lineb.endWidth = 0.02f;

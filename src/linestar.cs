@@ -9,8 +9,7 @@ public class linestar : MonoBehaviour
     {
         this.vertexpoint = 1;
         this.lr = base.GetComponent<LineRenderer>();
-        Vector3[] array = new Vector3[2];
-        this.lr.positionCount = array.Length;
+        this.lr.positionCount = 2;
         // Both ends sit at the same spot, so the line starts with zero length.
         this.lr.SetPosition(0, new Vector3(1.65f, 17f, 10f));
         this.lr.SetPosition(1, new Vector3(1.65f, 17f, 10f));
@@ -26,8 +25,7 @@ public class linestar : MonoBehaviour
     public void RemoveVertex()
     {
         this.vertexpoint = 1;
-        Vector3[] array = new Vector3[2];
-        this.lr.positionCount = array.Length;
+        this.lr.positionCount = 2;
         this.lr.SetPosition(0, new Vector3(1.65f, 17f, 10f));
         this.lr.SetPosition(1, new Vector3(1.65f, 17f, 10f));
     }

@@ -13,13 +13,11 @@ public class linestarather : MonoBehaviour
     public void linemake()
     {
         this.linecollider.transform.Rotate(0f, 0f, 0f);
-        bool flag = (float)controlv3.hyper == 2f;
-        if (flag)
+        if ((float)controlv3.hyper == 2f)
         {
             base.gameObject.SetActive(false);
         }
-        bool flag2 = (float)controlv3.hyper == 1f;
-        if (flag2)
+        if ((float)controlv3.hyper == 1f)
         {
             float angle = 0f;
             this.lr = base.GetComponent<LineRenderer>();
@@ -33,19 +31,16 @@ public class linestarather : MonoBehaviour
             Vector3 vector2 = (this.gameObject.transform.parent.position + subgenerater.vertexposion[this.lineposition]) / 2f;
             // 57.29578 is 180/π, which turns the Atan2 result from radians into degrees.
             angle *= 57.29578f;
-            Vector3[] array = new Vector3[2];
-            this.lr.positionCount = array.Length;
+            this.lr.positionCount = 2;
             this.lr.SetPosition(0, position);
             this.lr.SetPosition(1, subgenerater.vertexposion[this.lineposition]);
             // New vertices are added only when not in mission mode, so listnumber can run past the
             // list and break the next lookup.
-            bool flag3 = !sigle.misssion;
-            if (flag3)
+            if (!sigle.misssion)
             {
                 subgenerater.vertexposion.Add(position);
             }
-            float num = 0.02f;
-            this.linecollider.size = new Vector3(this.lineLength, num, 10f);
+            this.linecollider.size = new Vector3(this.lineLength, 0.02f, 10f);
             this.linecollider.transform.position = new Vector3(vector2.x, vector2.y, 10f);
             // The rotation is reset first so that Rotate sets an absolute angle rather than adding
             // to the previous one.

@@ -32,21 +32,18 @@ public class playerderection : MonoBehaviour
 
     private void Update()
     {
-        bool flag = !controlv3.hyperend;
-        if (flag)
+        if (!controlv3.hyperend)
         {
             this.direction3.SetActive(false);
         }
         // direction3 is hidden whenever hyperend is false or pangle is 2.
-        bool flag2 = controlv3.pangle == 2f;
-        if (flag2)
+        if (controlv3.pangle == 2f)
         {
             this.direction3.SetActive(false);
         }
         // mouse is 2 while the button is held and 1 otherwise; the filters in Start read this
         // value.
-        bool mouseButton = Input.GetMouseButton(0);
-        if (mouseButton)
+        if (Input.GetMouseButton(0))
         {
             this.mouse = 2f;
         }
@@ -55,29 +52,24 @@ public class playerderection : MonoBehaviour
             this.mouse = 1f;
         }
         // While during is 1, direction1 follows the press and release of the mouse.
-        bool flag3 = controlv3.during == 1;
-        if (flag3)
+        if (controlv3.during == 1)
         {
-            bool flag4 = well.mouseban == 2 || well1.mouseban1 == 2;
-            if (flag4)
+            if (well.mouseban == 2 || well1.mouseban1 == 2)
             {
                 this.direction1.SetActive(false);
             }
-            bool mouseButtonDown = Input.GetMouseButtonDown(0);
-            if (mouseButtonDown)
+            if (Input.GetMouseButtonDown(0))
             {
                 this.direction3.SetActive(false);
                 this.direction1.SetActive(true);
             }
-            bool mouseButtonUp = Input.GetMouseButtonUp(0);
-            if (mouseButtonUp)
+            if (Input.GetMouseButtonUp(0))
             {
                 this.direction3.SetActive(false);
                 this.direction1.SetActive(false);
             }
         }
-        bool flag7 = controlv3.during == 2;
-        if (flag7)
+        if (controlv3.during == 2)
         {
             this.direction1.SetActive(false);
             this.direction2.SetActive(false);

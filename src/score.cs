@@ -15,8 +15,7 @@ public class score : MonoBehaviour
     private void Update()
     {
         this.nscore = sigle.gamepoint;
-        bool flag = this.nscore != this.oldScore;
-        if (flag)
+        if (this.nscore != this.oldScore)
         {
             // The text shows what is saved in prefs, not gamepoint, so it lags until the score is
             // saved.

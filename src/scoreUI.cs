@@ -29,8 +29,7 @@ public class scoreUI : MonoBehaviour
     {
         for (; ; )
         {
-            bool flag = sigle.mainstart == 2;
-            if (flag)
+            if (sigle.mainstart == 2)
             {
                 yield return base.StartCoroutine(this.ableui());
             }
@@ -49,19 +48,16 @@ public class scoreUI : MonoBehaviour
         while (true)
         {
             this.score = sigle.gamepoint;
-            bool flag = this.score != this.oldScore;
-            if (flag)
+            if (this.score != this.oldScore)
             {
                 this.upscre();
                 this.oldScore = this.score;
             }
-            bool flag2 = deadline.fgn == 1 && controlv3.sto == 1f;
-            if (flag2)
+            if (deadline.fgn == 1 && controlv3.sto == 1f)
             {
                 this.Scoreui.enabled = true;
             }
-            bool flag3 = deadline.fgn == 2;
-            if (flag3)
+            if (deadline.fgn == 2)
             {
                 this.Scoreui.enabled = false;
             }
@@ -72,8 +68,7 @@ public class scoreUI : MonoBehaviour
     private void upscre()
     {
         // During hyper, the score uses a separate animation and plays no score sound.
-        bool flag = controlv3.during == 2;
-        if (flag)
+        if (controlv3.during == 2)
         {
             this.scoreani.SetTrigger("hyperscoreup");
         }
