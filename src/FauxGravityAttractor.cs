@@ -16,17 +16,17 @@ public class FauxGravityAttractor : MonoBehaviour
     {
     
         Vector3 gravityUp = (body.position - transform.position).normalized;
-        Vector2 oursss = (Vector2)(body.position - transform.position);
-        Vector2 oappppp = (Vector2)body.right;
-        Vector2 oqqqqq = (Vector2)(-body.right);
+        Vector2 oursss = body.position - transform.position;
+        Vector2 oappppp = body.right;
+        Vector2 oqqqqq = -body.right;
         FauxGravityBody.rotiaion = false;
         // Rotating the velocity 90 degrees gives the two normals. The normal with the larger dot
         // against the offset from the planet decides the spin direction.
         Vector3 tttttd = Quaternion.Euler( 0, 0 , 90f) *   FauxGravityBody.localVelocity;
         Vector3 tadddddd = Quaternion.Euler( 0, 0 , 90f) *  -FauxGravityBody.localVelocity;
         
-        Dot = Vector2.Dot(oursss, (Vector2)tttttd);
-        Dot1 = Vector2.Dot(oursss, (Vector2)tadddddd);
+        Dot = Vector2.Dot(oursss, tttttd);
+        Dot1 = Vector2.Dot(oursss, tadddddd);
         
         Vector3 bodyUp;
         // Atan preserves order, so comparing DotTan values gives the same result as comparing Dot
@@ -36,12 +36,12 @@ public class FauxGravityAttractor : MonoBehaviour
         if(DotTan>DotTan1)
         {
         spin1 = -1;
-        bodyUp = (Vector3)oqqqqq;
+        bodyUp = oqqqqq;
         }
         else
         {
         spin1 = 1;
-        bodyUp = (Vector3)oappppp;
+        bodyUp = oappppp;
         }
         // gravity is a static value shared by all planets; its sign decides whether the body is
         // pulled in or pushed out.

@@ -12,7 +12,7 @@ public class GPGDemo : Singleton<GPGDemo>
     {
         PlayGamesPlatform.Activate();
         // wow3 is read from "achive1wow" and is 0 if it was never saved; wow1 is fixed at 100.
-        GPGDemo.wow3 = (float)PlayerPrefs.GetFloat("achive1wow");
+        GPGDemo.wow3 = PlayerPrefs.GetFloat("achive1wow");
         GPGDemo.wow1 = 100f;
         // Sign-in is asynchronous; achievement 2 is reported once it has succeeded.
         this.LogIn();
@@ -52,7 +52,7 @@ public class GPGDemo : Singleton<GPGDemo>
         int highScore = PlayerPrefs.GetInt("hisco");
         if (Social.localUser.authenticated)
         {
-            Social.ReportScore((long)highScore, this.leaderboard, delegate(bool success)
+            Social.ReportScore(highScore, this.leaderboard, delegate(bool success)
             {
                 if (success)
                 {
@@ -111,14 +111,14 @@ public class GPGDemo : Singleton<GPGDemo>
     /// </summary>
     public void Unlockachive6(int wow6)
     {
-        Social.ReportProgress(this.achive6, (double)wow6, delegate(bool success)
+        Social.ReportProgress(this.achive6, wow6, delegate(bool success)
         {
         });
     }
 
     public void Unlockachive7(int wow7)
     {
-        Social.ReportProgress(this.achive7, (double)wow7, delegate(bool success)
+        Social.ReportProgress(this.achive7, wow7, delegate(bool success)
         {
         });
     }

@@ -57,7 +57,7 @@ public class item : MonoBehaviour
         {
             // The trail is tinted only while iphy equals hyperitem - 1; otherwise just the sprite
             // pulses.
-            if (item.iphy == (float)(controlv3.hyperitem - 1))
+            if (item.iphy == controlv3.hyperitem - 1)
             {
                 this.Itemsprite.color = new Color(this.trailalpha, this.trailalpha, this.trailalpha, 1f);
                 this.TR.startColor = new Color(this.trailalpha, this.trailalpha, this.trailalpha, 1f);

@@ -30,7 +30,7 @@ public class linecol : MonoBehaviour
             DOTween.To(() => trailtime.trailpower, delegate(float x)
             {
                 trailtime.trailpower = x;
-            }, trailtime.trailpower + (0.4f + (float)generater.gsped * 0.0001f), 0.5f);
+            }, trailtime.trailpower + (0.4f + generater.gsped * 0.0001f), 0.5f);
             // Turning the collider off stops this line from scoring again until OnEnable restores
             // it.
             this.m_Collider.enabled = false;

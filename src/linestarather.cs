@@ -13,11 +13,11 @@ public class linestarather : MonoBehaviour
     public void linemake()
     {
         this.linecollider.transform.Rotate(0f, 0f, 0f);
-        if ((float)controlv3.hyper == 2f)
+        if (controlv3.hyper == 2f)
         {
             base.gameObject.SetActive(false);
         }
-        if ((float)controlv3.hyper == 1f)
+        if (controlv3.hyper == 1f)
         {
             float angle = 0f;
             this.lr = base.GetComponent<LineRenderer>();

@@ -259,7 +259,7 @@ public class lockedch : MonoBehaviour
                                 Instantiate(openeffect, new Vector3(0, -18, 12), Quaternion.identity);
                                 // "lockch" also stores the remaining points, as a float. Character
                                 // 2's branch does not write it.
-                                PlayerPrefs.SetFloat("lockch", (float)sigle.selectedpointttt);
+                                PlayerPrefs.SetFloat("lockch", sigle.selectedpointttt);
                                 selecch3 = 1;
                                 PlayerPrefs.SetInt("unlockch3", selecch3);
                                 Debug.Log(selecch3);
@@ -289,7 +289,7 @@ public class lockedch : MonoBehaviour
 
                                 opencolor = new Color(0.9253f, 0.0941f, 0.4235f, 1f);
                                 Instantiate(openeffect, new Vector3(0, -18, 12), Quaternion.identity);
-                                PlayerPrefs.SetFloat("lockch", (float)sigle.selectedpointttt);
+                                PlayerPrefs.SetFloat("lockch", sigle.selectedpointttt);
                                 selecch4 = 1;
                                 PlayerPrefs.SetInt("achivech", wow2);
                                 PlayerPrefs.SetInt("unlockch4", selecch4);
@@ -319,7 +319,7 @@ public class lockedch : MonoBehaviour
                                 // takes values from 0 to 1.
                                 opencolor = new Color(23f / 255f, 196f / 255f, 133f / 255f, 1f);
                                 Instantiate(openeffect, new Vector3(0, -18, 12), Quaternion.identity);
-                                PlayerPrefs.SetFloat("lockch", (float)sigle.selectedpointttt);
+                                PlayerPrefs.SetFloat("lockch", sigle.selectedpointttt);
                                 selecch5 = 1;
                                 PlayerPrefs.SetInt("achivech", wow2);
                                 PlayerPrefs.SetInt("unlockch5", selecch5);
@@ -348,7 +348,7 @@ public class lockedch : MonoBehaviour
                                 sigle.selectedpointttt -= 50;
                                 PlayerPrefs.SetInt("selecpoint1", sigle.selectedpointttt);
                                 Debug.Log("lock6");
-                                PlayerPrefs.SetFloat("lockch", (float)sigle.selectedpointttt);
+                                PlayerPrefs.SetFloat("lockch", sigle.selectedpointttt);
                                 selecch6 = 1;
                                 PlayerPrefs.SetInt("achivech", wow2);
                                 PlayerPrefs.SetInt("unlockch6", selecch6);
@@ -378,7 +378,7 @@ public class lockedch : MonoBehaviour
 
                                 opencolor = new Color(96f / 255f, 68f / 255f, 245f / 255f, 1f);
                                 Instantiate(openeffect, new Vector3(0, -18, 12), Quaternion.identity);
-                                PlayerPrefs.SetFloat("lockch", (float)sigle.selectedpointttt);
+                                PlayerPrefs.SetFloat("lockch", sigle.selectedpointttt);
                                 selecch7 = 1;
                                 PlayerPrefs.SetInt("achivech", wow2);
                                 PlayerPrefs.SetInt("unlockch7", selecch7);
@@ -409,7 +409,7 @@ public class lockedch : MonoBehaviour
 
                                 opencolor = new Color(211f / 255f, 36f / 255f, 15f / 255f, 1f);
                                 Instantiate(openeffect, new Vector3(0, -18, 12), Quaternion.identity);
-                                PlayerPrefs.SetFloat("lockch", (float)sigle.selectedpointttt);
+                                PlayerPrefs.SetFloat("lockch", sigle.selectedpointttt);
                                 selecch8 = 1;
                                 PlayerPrefs.SetInt("unlockch8", selecch8);
                                 Debug.Log(selecch8);
@@ -439,7 +439,7 @@ public class lockedch : MonoBehaviour
 
                                 opencolor = new Color(251f / 255f, 212f / 255f, 59f / 255f, 1f);
                                 Instantiate(openeffect, new Vector3(0, -18, 12), Quaternion.identity);
-                                PlayerPrefs.SetFloat("lockch", (float)sigle.selectedpointttt);
+                                PlayerPrefs.SetFloat("lockch", sigle.selectedpointttt);
                                 selecch9 = 1;
                                 PlayerPrefs.SetInt("achivech", wow2);
                                 PlayerPrefs.SetInt("unlockch9", selecch9);
@@ -469,7 +469,7 @@ public class lockedch : MonoBehaviour
 
                                 opencolor = new Color(233f / 255f, 36f / 255f, 238f / 255f, 1f);
                                 Instantiate(openeffect, new Vector3(0, -18, 12), Quaternion.identity);
-                                PlayerPrefs.SetFloat("lockch", (float)sigle.selectedpointttt);
+                                PlayerPrefs.SetFloat("lockch", sigle.selectedpointttt);
                                 selecch10 = 1;
                                 PlayerPrefs.SetInt("achivech", wow2);
                                 PlayerPrefs.SetInt("unlockch10", selecch10);
@@ -501,7 +501,7 @@ public class lockedch : MonoBehaviour
                                 // character 12 uses the same one as character 8.
                                 opencolor = new Color(251f / 255f, 212f / 255f, 59f / 255f, 1f);
                                 Instantiate(openeffect, new Vector3(0, -18, 12), Quaternion.identity);
-                                PlayerPrefs.SetFloat("lockch", (float)sigle.selectedpointttt);
+                                PlayerPrefs.SetFloat("lockch", sigle.selectedpointttt);
                                 selecch11 = 1;
                                 PlayerPrefs.SetInt("achivech", wow2);
                                 PlayerPrefs.SetInt("unlockch11", selecch11);
@@ -531,7 +531,7 @@ public class lockedch : MonoBehaviour
 
                                 opencolor = new Color(211f / 255f, 36f / 255f, 15f / 255f, 1f);
                                 Instantiate(openeffect, new Vector3(0, -18, 12), Quaternion.identity);
-                                PlayerPrefs.SetFloat("lockch", (float)sigle.selectedpointttt);
+                                PlayerPrefs.SetFloat("lockch", sigle.selectedpointttt);
                                 selecch12 = 1;
                                 PlayerPrefs.SetInt("achivech", wow2);
                                 PlayerPrefs.SetInt("unlockch12", selecch12);
@@ -565,7 +565,7 @@ public class lockedch : MonoBehaviour
 
                                 opencolor = new Color(0f, 89f / 255f, 255f / 255f, 1f);
                                 Instantiate(openeffect, new Vector3(0, -18, 12), Quaternion.identity);
-                                PlayerPrefs.SetFloat("lockch", (float)sigle.selectedpointttt);
+                                PlayerPrefs.SetFloat("lockch", sigle.selectedpointttt);
                                 selecch13 = 1;
                                 PlayerPrefs.SetInt("achivech", wow2);
                                 PlayerPrefs.SetInt("unlockch13", selecch13);
@@ -595,7 +595,7 @@ public class lockedch : MonoBehaviour
                                 PlayerPrefs.SetInt("selecpoint1", sigle.selectedpointttt);
                                 opencolor = new Color(255f / 255f, 0f / 255f, 86f / 255f, 1f);
                                 Instantiate(openeffect, new Vector3(0, -18, 12), Quaternion.identity);
-                                PlayerPrefs.SetFloat("lockch", (float)sigle.selectedpointttt);
+                                PlayerPrefs.SetFloat("lockch", sigle.selectedpointttt);
                                 selecch14 = 1;
                                 PlayerPrefs.SetInt("achivech", wow2);
                                 PlayerPrefs.SetInt("unlockch14", selecch14);
@@ -624,7 +624,7 @@ public class lockedch : MonoBehaviour
 
                                 opencolor = new Color(239f / 255f, 0f / 255f, 208f / 255f, 1f);
                                 Instantiate(openeffect, new Vector3(0, -18, 12), Quaternion.identity);
-                                PlayerPrefs.SetFloat("lockch", (float)sigle.selectedpointttt);
+                                PlayerPrefs.SetFloat("lockch", sigle.selectedpointttt);
                                 selecch15 = 1;
                                 PlayerPrefs.SetInt("achivech", wow2);
                                 PlayerPrefs.SetInt("unlockch15", selecch15);
