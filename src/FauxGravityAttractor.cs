@@ -16,17 +16,17 @@ public class FauxGravityAttractor : MonoBehaviour
     {
     
         Vector3 gravityUp = (body.position - transform.position).normalized;
-        Vector2 oursss = body.position - transform.position;
-        Vector2 oappppp = body.right;
-        Vector2 oqqqqq = -body.right;
+        Vector2 offset = body.position - transform.position;
+        Vector2 bodyRight = body.right;
+        Vector2 bodyLeft = -body.right;
         FauxGravityBody.rotiaion = false;
         // Rotating the velocity 90 degrees gives the two normals. The normal with the larger dot
         // against the offset from the planet decides the spin direction.
-        Vector3 tttttd = Quaternion.Euler( 0, 0 , 90f) *   FauxGravityBody.localVelocity;
-        Vector3 tadddddd = Quaternion.Euler( 0, 0 , 90f) *  -FauxGravityBody.localVelocity;
+        Vector3 normal = Quaternion.Euler( 0, 0 , 90f) *   FauxGravityBody.localVelocity;
+        Vector3 normal1 = Quaternion.Euler( 0, 0 , 90f) *  -FauxGravityBody.localVelocity;
         
-        Dot = Vector2.Dot(oursss, tttttd);
-        Dot1 = Vector2.Dot(oursss, tadddddd);
+        Dot = Vector2.Dot(offset, normal);
+        Dot1 = Vector2.Dot(offset, normal1);
         
         Vector3 bodyUp;
         // Atan preserves order, so comparing DotTan values gives the same result as comparing Dot
@@ -36,12 +36,12 @@ public class FauxGravityAttractor : MonoBehaviour
         if(DotTan>DotTan1)
         {
         spin1 = -1;
-        bodyUp = oqqqqq;
+        bodyUp = bodyLeft;
         }
         else
         {
         spin1 = 1;
-        bodyUp = oappppp;
+        bodyUp = bodyRight;
         }
         // gravity is a static value shared by all planets; its sign decides whether the body is
         // pulled in or pushed out.

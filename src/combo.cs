@@ -20,7 +20,7 @@ public class combo : MonoBehaviour
     {
         player1 = GameObject.FindGameObjectWithTag("ppppp");
 
-        StartCoroutine(ffffdd());
+        StartCoroutine(watchheight());
 
         // y stays at 0, so any positive yhyper also enters the watch.
         y = 0;
@@ -31,24 +31,24 @@ public class combo : MonoBehaviour
     {
 
     }
-    IEnumerator ffffdd()
+    IEnumerator watchheight()
     {
         while (true)
         {
             if (player1.transform.position.y >13.5f)
             {
                
-                yield return StartCoroutine(ffffddf());
+                yield return StartCoroutine(watchenemy());
             }
             if(yhyper > y)
             {
                
-                yield return StartCoroutine(ffffddf());
+                yield return StartCoroutine(watchenemy());
             }
             yield return null;
         }
     }
-    IEnumerator ffffddf()
+    IEnumerator watchenemy()
     {
         // FindClosestEnemy has to return an object, or the transform access throws.
         yhyper = GameObject.FindGameObjectWithTag("ppppp").GetComponent<FauxGravityBody>().FindClosestEnemy().transform.position.y;

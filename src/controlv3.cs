@@ -115,7 +115,7 @@ public class controlv3 : MonoBehaviour {
 	float gsize;
 	public static float linee;
 	int hyperrandom;
-	float gfff;
+	float gforce;
 	float gbase;
 
 	// Use this for initialization
@@ -222,7 +222,7 @@ public class controlv3 : MonoBehaviour {
 			Singleton<FauxGravityBody>.Instance.Planeteffectout();
 				FauxGravityAttractor.gravity = 40f;
 
-				gfff = 20f;
+				gforce = 20f;
 			gspeed = -16f;
 			gsize = 3f;
 			if(returnbuttun.fgi == 2)
@@ -382,7 +382,7 @@ public class controlv3 : MonoBehaviour {
 
 		
 
-				gfff = 20f;
+				gforce = 20f;
 			gspeed = -16f;
 			gsize = 3f;
 			if(returnbuttun.fgi == 2)
@@ -635,10 +635,10 @@ var Cp = cameraposition.GetComponent<Camera>();
 
 			
 
-					// Holding: at gsped 0 and distance 2, gfff = 60 - 20 = 40, so the relative up
+					// Holding: at gsped 0 and distance 2, gforce = 60 - 20 = 40, so the relative up
 					// force is 20.
-					gfff = 60f + generater.gsped * 0.4f - distance * 10f;
-		rigy.AddRelativeForce (0, gfff/2, 0);
+					gforce = 60f + generater.gsped * 0.4f - distance * 10f;
+		rigy.AddRelativeForce (0, gforce/2, 0);
 
 			FauxGravityAttractor.gravity = 40f + generater.gsped * 1f - distance * distance * 0.8f;
 		

@@ -23,12 +23,12 @@ public class linestarather : MonoBehaviour
             this.lr = base.GetComponent<LineRenderer>();
             this.lineposition = subgenerater.listnumber;
             Vector3 position = this.gameObject.transform.parent.position;
-            Vector3 vector = subgenerater.vertexposion[this.lineposition];
+            Vector3 vertex = subgenerater.vertexposion[this.lineposition];
             // In the collider, lineLength becomes the segment's X size, and the midpoint becomes
             // its position.
-            this.lineLength = Vector3.Distance(position, vector);
-            angle = Mathf.Atan2(position.y - vector.y, position.x - vector.x);
-            Vector3 vector2 = (this.gameObject.transform.parent.position + subgenerater.vertexposion[this.lineposition]) / 2f;
+            this.lineLength = Vector3.Distance(position, vertex);
+            angle = Mathf.Atan2(position.y - vertex.y, position.x - vertex.x);
+            Vector3 midpoint = (this.gameObject.transform.parent.position + subgenerater.vertexposion[this.lineposition]) / 2f;
             // 57.29578 is 180/π, which turns the Atan2 result from radians into degrees.
             angle *= 57.29578f;
             this.lr.positionCount = 2;
@@ -41,7 +41,7 @@ public class linestarather : MonoBehaviour
                 subgenerater.vertexposion.Add(position);
             }
             this.linecollider.size = new Vector3(this.lineLength, 0.02f, 10f);
-            this.linecollider.transform.position = new Vector3(vector2.x, vector2.y, 10f);
+            this.linecollider.transform.position = new Vector3(midpoint.x, midpoint.y, 10f);
             // The rotation is reset first so that Rotate sets an absolute angle rather than adding
             // to the previous one.
             this.linecollider.transform.rotation = Quaternion.identity;
