@@ -244,7 +244,7 @@ public class InAppPurchaser : MonoBehaviour, IStoreListener
 
 			break;
 		case productId11:
-			sigle.selectedpointttt+=500;
+			sigle.pointtotal+=500;
 			break;
 		}
 

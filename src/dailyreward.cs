@@ -55,7 +55,7 @@ public class dailyreward : MonoBehaviour {
 
         Singleton<menu>.Instance.rewardup();
 
-        sigle.selectedpointttt += 100;
+        sigle.pointtotal += 100;
         
 
     }
@@ -65,7 +65,7 @@ public class dailyreward : MonoBehaviour {
 
         Singleton<menu>.Instance.rewardup();
 
-        sigle.selectedpointttt += 200;
+        sigle.pointtotal += 200;
     }
 
     private void giveGift7days()
@@ -74,7 +74,7 @@ public class dailyreward : MonoBehaviour {
 
         Singleton<menu>.Instance.rewardup();
 
-        sigle.selectedpointttt += 300;
+        sigle.pointtotal += 300;
     }
 
 }

@@ -149,7 +149,7 @@ public class generater : MonoBehaviour {
        { 
             // In mission mode High waits for the first point (see below), so until then a
             // crossing whose mission layout is already chosen is not counted again.
-            if(pplayer.transform.position.y>= High && !(sigle.misssion && sigle.gamepoint<1 && i==missionnumber))
+            if(pplayer.transform.position.y>= High && !(sigle.mission && sigle.gamepoint<1 && i==missionnumber))
             {
                 // Crossing the threshold counts as one more item to make, even when controlchange
                 // is off.
@@ -157,7 +157,7 @@ public class generater : MonoBehaviour {
                if(controlchange)
                {
                     bgsu = 2;
-                   if(sigle.misssion==true)
+                   if(sigle.mission==true)
                    {
                         // In mission mode, every crossing below 100 uses the fixed mission layout
                         // and speeds the game up.
@@ -571,7 +571,7 @@ public class generater : MonoBehaviour {
                // above use the height as it was before this step.
                if(!controlv3.checkhyper)
                {
-                    if(sigle.misssion)
+                    if(sigle.mission)
                     {
                         if(sigle.gamepoint>=1)
                         {

@@ -36,7 +36,7 @@ public class linestarather : MonoBehaviour
             this.lr.SetPosition(1, subgenerater.vertexposion[this.lineposition]);
             // New vertices are added only when not in mission mode, so listnumber can run past the
             // list and break the next lookup.
-            if (!sigle.misssion)
+            if (!sigle.mission)
             {
                 subgenerater.vertexposion.Add(position);
             }

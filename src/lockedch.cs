@@ -201,7 +201,7 @@ public class lockedch : MonoBehaviour
                         if (selecch2 == 0)
                         {
                             Debug.Log("lock21");
-                            if (sigle.selectedpointttt >= 15 )
+                            if (sigle.pointtotal >= 15 )
                             {
                                 selectshppe[0].GetComponent<Renderer>().enabled = true;
                                 if (wow2 != 100)
@@ -217,9 +217,9 @@ public class lockedch : MonoBehaviour
                                 // The spent points are written back to "selecpoint1" straight
                                 // away. That is the key the point total is saved under, so the
                                 // cost stays paid after a restart.
-                                sigle.selectedpointttt -= 15;
+                                sigle.pointtotal -= 15;
                                 PlayerPrefs.SetInt("achivech", wow2);
-                                PlayerPrefs.SetInt("selecpoint1", sigle.selectedpointttt);
+                                PlayerPrefs.SetInt("selecpoint1", sigle.pointtotal);
 
                                 // The colour must be set before Instantiate, so the effect that
                                 // appears on this frame reads this character's colour and not the
@@ -239,7 +239,7 @@ public class lockedch : MonoBehaviour
                         Debug.Log("lock3");
                         if (selecch3 == 0)
                         {
-                            if (sigle.selectedpointttt >= 15 )
+                            if (sigle.pointtotal >= 15 )
                             {
                                 if (wow2 != 100)
                                 {
@@ -248,9 +248,9 @@ public class lockedch : MonoBehaviour
                                 selectshppe[1].GetComponent<Renderer>().enabled = true;
                                 selectshppp[1].transform.position = new Vector3(-30, 0, 0);
 
-                                sigle.selectedpointttt -= 15;
+                                sigle.pointtotal -= 15;
                                 PlayerPrefs.SetInt("achivech", wow2);
-                                PlayerPrefs.SetInt("selecpoint1", sigle.selectedpointttt);
+                                PlayerPrefs.SetInt("selecpoint1", sigle.pointtotal);
                                 Debug.Log("lock3");
                                 Debug.Log(sigle.gamepoint);
 
@@ -259,7 +259,7 @@ public class lockedch : MonoBehaviour
                                 Instantiate(openeffect, new Vector3(0, -18, 12), Quaternion.identity);
                                 // "lockch" also stores the remaining points, as a float. Character
                                 // 2's branch does not write it.
-                                PlayerPrefs.SetFloat("lockch", sigle.selectedpointttt);
+                                PlayerPrefs.SetFloat("lockch", sigle.pointtotal);
                                 selecch3 = 1;
                                 PlayerPrefs.SetInt("unlockch3", selecch3);
                                 Debug.Log(selecch3);
@@ -272,7 +272,7 @@ public class lockedch : MonoBehaviour
                         if (selecch4 == 0)
                         {
                             Debug.Log("lock4");
-                            if (sigle.selectedpointttt >= 50)
+                            if (sigle.pointtotal >= 50)
                             {
                                 selectshppe[2].GetComponent<Renderer>().enabled = true;
                                 if (wow2 != 100)
@@ -283,13 +283,13 @@ public class lockedch : MonoBehaviour
                                 selectshppp[2].transform.position = new Vector3(-30, 0, 0);
                                 // Same spend as the other branches, written in long form.
                                 // Character 4 costs 50, so 120 points become 70.
-                                sigle.selectedpointttt = sigle.selectedpointttt - 50;
-                                PlayerPrefs.SetInt("selecpoint1", sigle.selectedpointttt);
+                                sigle.pointtotal = sigle.pointtotal - 50;
+                                PlayerPrefs.SetInt("selecpoint1", sigle.pointtotal);
                                 Debug.Log("lock4");
 
                                 opencolor = new Color(0.9253f, 0.0941f, 0.4235f, 1f);
                                 Instantiate(openeffect, new Vector3(0, -18, 12), Quaternion.identity);
-                                PlayerPrefs.SetFloat("lockch", sigle.selectedpointttt);
+                                PlayerPrefs.SetFloat("lockch", sigle.pointtotal);
                                 selecch4 = 1;
                                 PlayerPrefs.SetInt("achivech", wow2);
                                 PlayerPrefs.SetInt("unlockch4", selecch4);
@@ -303,7 +303,7 @@ public class lockedch : MonoBehaviour
                         Debug.Log("lock5");
                         if (selecch5 == 0)
                         {
-                            if (sigle.selectedpointttt >= 50)
+                            if (sigle.pointtotal >= 50)
                             {
                                 selectshppe[3].GetComponent<Renderer>().enabled = true;
                                 if (wow2 != 100)
@@ -311,15 +311,15 @@ public class lockedch : MonoBehaviour
                                     wow2 += 25;
                                 }
                                 selectshppp[3].transform.position = new Vector3(-30, 0, 0);
-                                sigle.selectedpointttt -= 50;
-                                PlayerPrefs.SetInt("selecpoint1", sigle.selectedpointttt);
+                                sigle.pointtotal -= 50;
+                                PlayerPrefs.SetInt("selecpoint1", sigle.pointtotal);
                                 Debug.Log("lock5");
 
                                 // Colour channels given in 0–255 are divided by 255 because Color
                                 // takes values from 0 to 1.
                                 opencolor = new Color(23f / 255f, 196f / 255f, 133f / 255f, 1f);
                                 Instantiate(openeffect, new Vector3(0, -18, 12), Quaternion.identity);
-                                PlayerPrefs.SetFloat("lockch", sigle.selectedpointttt);
+                                PlayerPrefs.SetFloat("lockch", sigle.pointtotal);
                                 selecch5 = 1;
                                 PlayerPrefs.SetInt("achivech", wow2);
                                 PlayerPrefs.SetInt("unlockch5", selecch5);
@@ -333,7 +333,7 @@ public class lockedch : MonoBehaviour
                         Debug.Log("lock6");
                         if (selecch6 == 0)
                         {
-                            if (sigle.selectedpointttt >= 50)
+                            if (sigle.pointtotal >= 50)
                             {
                                 selectshppe[4].GetComponent<Renderer>().enabled = true;
                                 if (wow2 != 100)
@@ -345,10 +345,10 @@ public class lockedch : MonoBehaviour
                                 opencolor = new Color(236f / 255f, 81f / 255f, 0f / 255f, 1f);
                                 Instantiate(openeffect, new Vector3(0, -18, 12), Quaternion.identity);
 
-                                sigle.selectedpointttt -= 50;
-                                PlayerPrefs.SetInt("selecpoint1", sigle.selectedpointttt);
+                                sigle.pointtotal -= 50;
+                                PlayerPrefs.SetInt("selecpoint1", sigle.pointtotal);
                                 Debug.Log("lock6");
-                                PlayerPrefs.SetFloat("lockch", sigle.selectedpointttt);
+                                PlayerPrefs.SetFloat("lockch", sigle.pointtotal);
                                 selecch6 = 1;
                                 PlayerPrefs.SetInt("achivech", wow2);
                                 PlayerPrefs.SetInt("unlockch6", selecch6);
@@ -362,7 +362,7 @@ public class lockedch : MonoBehaviour
                         Debug.Log("lock7");
                         if (selecch7 == 0)
                         {
-                            if (sigle.selectedpointttt >= 90)
+                            if (sigle.pointtotal >= 90)
                             {
                                 selectshppe[5].GetComponent<Renderer>().enabled = true;
                                 if (wow2 != 100)
@@ -372,13 +372,13 @@ public class lockedch : MonoBehaviour
 
                                 selectshppp[5].transform.position = new Vector3(-30, 0, 0);
 
-                                sigle.selectedpointttt -= 90;
-                                PlayerPrefs.SetInt("selecpoint1", sigle.selectedpointttt);
+                                sigle.pointtotal -= 90;
+                                PlayerPrefs.SetInt("selecpoint1", sigle.pointtotal);
                                 Debug.Log("lock7");
 
                                 opencolor = new Color(96f / 255f, 68f / 255f, 245f / 255f, 1f);
                                 Instantiate(openeffect, new Vector3(0, -18, 12), Quaternion.identity);
-                                PlayerPrefs.SetFloat("lockch", sigle.selectedpointttt);
+                                PlayerPrefs.SetFloat("lockch", sigle.pointtotal);
                                 selecch7 = 1;
                                 PlayerPrefs.SetInt("achivech", wow2);
                                 PlayerPrefs.SetInt("unlockch7", selecch7);
@@ -392,7 +392,7 @@ public class lockedch : MonoBehaviour
                         Debug.Log("lock8");
                         if (selecch8 == 0)
                         {
-                            if (sigle.selectedpointttt >= 90)
+                            if (sigle.pointtotal >= 90)
                             {
                                 selectshppe[6].GetComponent<Renderer>().enabled = true;
                                 if (wow2 != 100)
@@ -402,14 +402,14 @@ public class lockedch : MonoBehaviour
 
                                 selectshppp[6].transform.position = new Vector3(-30, 0, 0);
 
-                                sigle.selectedpointttt -= 90;
+                                sigle.pointtotal -= 90;
                                 PlayerPrefs.SetInt("achivech", wow2);
-                                PlayerPrefs.SetInt("selecpoint1", sigle.selectedpointttt);
+                                PlayerPrefs.SetInt("selecpoint1", sigle.pointtotal);
                                 Debug.Log("lock8");
 
                                 opencolor = new Color(211f / 255f, 36f / 255f, 15f / 255f, 1f);
                                 Instantiate(openeffect, new Vector3(0, -18, 12), Quaternion.identity);
-                                PlayerPrefs.SetFloat("lockch", sigle.selectedpointttt);
+                                PlayerPrefs.SetFloat("lockch", sigle.pointtotal);
                                 selecch8 = 1;
                                 PlayerPrefs.SetInt("unlockch8", selecch8);
                                 Debug.Log(selecch8);
@@ -422,7 +422,7 @@ public class lockedch : MonoBehaviour
                         Debug.Log("lock9");
                         if (selecch9 == 0)
                         {
-                            if (sigle.selectedpointttt >= 90)
+                            if (sigle.pointtotal >= 90)
                             {
                                 selectshppe[7].GetComponent<Renderer>().enabled = true;
                                 if (wow2 != 100)
@@ -432,14 +432,14 @@ public class lockedch : MonoBehaviour
 
                                 selectshppp[7].transform.position = new Vector3(-30, 0, 0);
 
-                                sigle.selectedpointttt -= 90;
-                                PlayerPrefs.SetInt("selecpoint1", sigle.selectedpointttt);
+                                sigle.pointtotal -= 90;
+                                PlayerPrefs.SetInt("selecpoint1", sigle.pointtotal);
                                 Debug.Log("lock9");
 
 
                                 opencolor = new Color(251f / 255f, 212f / 255f, 59f / 255f, 1f);
                                 Instantiate(openeffect, new Vector3(0, -18, 12), Quaternion.identity);
-                                PlayerPrefs.SetFloat("lockch", sigle.selectedpointttt);
+                                PlayerPrefs.SetFloat("lockch", sigle.pointtotal);
                                 selecch9 = 1;
                                 PlayerPrefs.SetInt("achivech", wow2);
                                 PlayerPrefs.SetInt("unlockch9", selecch9);
@@ -453,7 +453,7 @@ public class lockedch : MonoBehaviour
                         Debug.Log("lock10");
                         if (selecch10 == 0)
                         {
-                            if (sigle.selectedpointttt >= 90)
+                            if (sigle.pointtotal >= 90)
                             {
                                 selectshppe[8].GetComponent<Renderer>().enabled = true;
                                 if (wow2 != 100)
@@ -462,14 +462,14 @@ public class lockedch : MonoBehaviour
                                 }
                                 selectshppp[8].transform.position = new Vector3(-30, 0, 0);
 
-                                sigle.selectedpointttt -= 90;
-                                PlayerPrefs.SetInt("selecpoint1", sigle.selectedpointttt);
+                                sigle.pointtotal -= 90;
+                                PlayerPrefs.SetInt("selecpoint1", sigle.pointtotal);
                                 Debug.Log("lock10");
 
 
                                 opencolor = new Color(233f / 255f, 36f / 255f, 238f / 255f, 1f);
                                 Instantiate(openeffect, new Vector3(0, -18, 12), Quaternion.identity);
-                                PlayerPrefs.SetFloat("lockch", sigle.selectedpointttt);
+                                PlayerPrefs.SetFloat("lockch", sigle.pointtotal);
                                 selecch10 = 1;
                                 PlayerPrefs.SetInt("achivech", wow2);
                                 PlayerPrefs.SetInt("unlockch10", selecch10);
@@ -483,7 +483,7 @@ public class lockedch : MonoBehaviour
                         Debug.Log("lock11");
                         if (selecch11 == 0)
                         {
-                            if (sigle.selectedpointttt >= 150)
+                            if (sigle.pointtotal >= 150)
                             {
                                 selectshppe[9].GetComponent<Renderer>().enabled = true;
                                 if (wow2 != 100)
@@ -492,8 +492,8 @@ public class lockedch : MonoBehaviour
                                 }
                                 selectshppp[9].transform.position = new Vector3(-30, 0, 0);
 
-                                sigle.selectedpointttt -= 150;
-                                PlayerPrefs.SetInt("selecpoint1", sigle.selectedpointttt);
+                                sigle.pointtotal -= 150;
+                                PlayerPrefs.SetInt("selecpoint1", sigle.pointtotal);
                                 Debug.Log("lock11");
 
 
@@ -501,7 +501,7 @@ public class lockedch : MonoBehaviour
                                 // character 12 uses the same one as character 8.
                                 opencolor = new Color(251f / 255f, 212f / 255f, 59f / 255f, 1f);
                                 Instantiate(openeffect, new Vector3(0, -18, 12), Quaternion.identity);
-                                PlayerPrefs.SetFloat("lockch", sigle.selectedpointttt);
+                                PlayerPrefs.SetFloat("lockch", sigle.pointtotal);
                                 selecch11 = 1;
                                 PlayerPrefs.SetInt("achivech", wow2);
                                 PlayerPrefs.SetInt("unlockch11", selecch11);
@@ -515,7 +515,7 @@ public class lockedch : MonoBehaviour
                         Debug.Log("lock12");
                         if (selecch12 == 0)
                         {
-                            if (sigle.selectedpointttt >= 160)
+                            if (sigle.pointtotal >= 160)
                             {
                                 selectshppe[10].GetComponent<Renderer>().enabled = true;
                                 if (wow2 != 100)
@@ -525,13 +525,13 @@ public class lockedch : MonoBehaviour
 
                                 selectshppp[10].transform.position = new Vector3(-30, 0, 0);
 
-                                sigle.selectedpointttt -= 160;
-                                PlayerPrefs.SetInt("selecpoint1", sigle.selectedpointttt);
+                                sigle.pointtotal -= 160;
+                                PlayerPrefs.SetInt("selecpoint1", sigle.pointtotal);
                                 Debug.Log("lock12");
 
                                 opencolor = new Color(211f / 255f, 36f / 255f, 15f / 255f, 1f);
                                 Instantiate(openeffect, new Vector3(0, -18, 12), Quaternion.identity);
-                                PlayerPrefs.SetFloat("lockch", sigle.selectedpointttt);
+                                PlayerPrefs.SetFloat("lockch", sigle.pointtotal);
                                 selecch12 = 1;
                                 PlayerPrefs.SetInt("achivech", wow2);
                                 PlayerPrefs.SetInt("unlockch12", selecch12);
@@ -545,7 +545,7 @@ public class lockedch : MonoBehaviour
                         Debug.Log("lock13");
                         if (selecch13 == 0)
                         {
-                            if (sigle.selectedpointttt >= 260)
+                            if (sigle.pointtotal >= 260)
                             {
                                 selectshppe[11].GetComponent<Renderer>().enabled = true;
                                 if (wow2 != 100)
@@ -559,13 +559,13 @@ public class lockedch : MonoBehaviour
 
                                 selectshppp[11].transform.position = new Vector3(-30, 0, 0);
 
-                                sigle.selectedpointttt -= 260;
-                                PlayerPrefs.SetInt("selecpoint1", sigle.selectedpointttt);
+                                sigle.pointtotal -= 260;
+                                PlayerPrefs.SetInt("selecpoint1", sigle.pointtotal);
                                 Debug.Log("lock13");
 
                                 opencolor = new Color(0f, 89f / 255f, 255f / 255f, 1f);
                                 Instantiate(openeffect, new Vector3(0, -18, 12), Quaternion.identity);
-                                PlayerPrefs.SetFloat("lockch", sigle.selectedpointttt);
+                                PlayerPrefs.SetFloat("lockch", sigle.pointtotal);
                                 selecch13 = 1;
                                 PlayerPrefs.SetInt("achivech", wow2);
                                 PlayerPrefs.SetInt("unlockch13", selecch13);
@@ -579,7 +579,7 @@ public class lockedch : MonoBehaviour
 
                         if (selecch14 == 0)
                         {
-                            if (sigle.selectedpointttt >= 320)
+                            if (sigle.pointtotal >= 320)
                             {
                                 selectshppe[12].GetComponent<Renderer>().enabled = true;
                                 if (wow2 != 100)
@@ -591,11 +591,11 @@ public class lockedch : MonoBehaviour
 
                                 selectshppp[12].transform.position = new Vector3(-30, 0, 0);
 
-                                sigle.selectedpointttt -= 320;
-                                PlayerPrefs.SetInt("selecpoint1", sigle.selectedpointttt);
+                                sigle.pointtotal -= 320;
+                                PlayerPrefs.SetInt("selecpoint1", sigle.pointtotal);
                                 opencolor = new Color(255f / 255f, 0f / 255f, 86f / 255f, 1f);
                                 Instantiate(openeffect, new Vector3(0, -18, 12), Quaternion.identity);
-                                PlayerPrefs.SetFloat("lockch", sigle.selectedpointttt);
+                                PlayerPrefs.SetFloat("lockch", sigle.pointtotal);
                                 selecch14 = 1;
                                 PlayerPrefs.SetInt("achivech", wow2);
                                 PlayerPrefs.SetInt("unlockch14", selecch14);
@@ -608,7 +608,7 @@ public class lockedch : MonoBehaviour
                         Debug.Log("lock15");
                         if (selecch15 == 0)
                         {
-                            if (sigle.selectedpointttt >= 400)
+                            if (sigle.pointtotal >= 400)
                             {
                                 selectshppe[13].GetComponent<Renderer>().enabled = true;
 
@@ -619,12 +619,12 @@ public class lockedch : MonoBehaviour
 
                                 selectshppp[13].transform.position = new Vector3(-30, 0, 0);
 
-                                sigle.selectedpointttt -= 400;
-                                PlayerPrefs.SetInt("selecpoint1", sigle.selectedpointttt);
+                                sigle.pointtotal -= 400;
+                                PlayerPrefs.SetInt("selecpoint1", sigle.pointtotal);
 
                                 opencolor = new Color(239f / 255f, 0f / 255f, 208f / 255f, 1f);
                                 Instantiate(openeffect, new Vector3(0, -18, 12), Quaternion.identity);
-                                PlayerPrefs.SetFloat("lockch", sigle.selectedpointttt);
+                                PlayerPrefs.SetFloat("lockch", sigle.pointtotal);
                                 selecch15 = 1;
                                 PlayerPrefs.SetInt("achivech", wow2);
                                 PlayerPrefs.SetInt("unlockch15", selecch15);

@@ -53,7 +53,7 @@ public class mainstart : MonoBehaviour {
 		// particle instead.
 		if (misionstart) {
 			score.SetActive (false);
-			sigle.misssion = true;
+			sigle.mission = true;
 			generater.missionnumber = missionnumber;
 		} else if (hyperparticle != null) {
 			hyperparticle.SetActive (true);

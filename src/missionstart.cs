@@ -16,7 +16,7 @@ public class missionstart : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// Clears the mission flag on load so a new scene starts in normal mode.
-		sigle.misssion = false;
+		sigle.mission = false;
 		missionui.SetActive (false);
 	}
 

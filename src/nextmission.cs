@@ -51,7 +51,7 @@ public class nextmission : MonoBehaviour {
 		}
 
 		if (misionstart) {
-			sigle.misssion = true;
+			sigle.mission = true;
 			// For example, finishing mission 3 sets the next one to 4, and only when misionstart
 			// is set.
 			generater.missionnumber = missionnumber +1;

@@ -52,7 +52,7 @@ public class returnbuttun : MonoBehaviour
         cameramove.ccc = 2;
         // Mission mode goes to the mission-fail screen; otherwise back to the menu with
         // restartchack raised.
-        if (sigle.misssion)
+        if (sigle.mission)
         {
             Singleton<menu>.Instance.missionfailreturn();
         }

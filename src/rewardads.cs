@@ -41,7 +41,7 @@ public class rewardads :Singleton<rewardads> {
             case ShowResult.Finished:
                 {
               
-                sigle.selectedpointttt += 70;
+                sigle.pointtotal += 70;
                     break;
                 
             }

@@ -42,19 +42,19 @@ public class rewardchoose : Singleton<rewardchoose>
         if (rewardnumber == 1)
         {
           
-            sigle.selectedpointttt += 30;
+            sigle.pointtotal += 30;
             rewardnumber = 0;
         }
         else if (rewardnumber == 2)
         {
          
-            sigle.selectedpointttt += 70;
+            sigle.pointtotal += 70;
             rewardnumber = 0;
         }
         else if (rewardnumber == 3)
         {
           
-            sigle.selectedpointttt += 200;
+            sigle.pointtotal += 200;
             rewardnumber = 0;
         }
 

@@ -7,7 +7,7 @@ using UnityEngine.SceneManagement;
 /// </summary>
 public static class sigle {
 	public static int gamepoint;
-	public static int selectedpointttt;
+	public static int pointtotal;
 	public static int selectedpoint;
 	public static int selecpoint;
 	public static int gameitemmake;
@@ -17,7 +17,7 @@ public static class sigle {
 	public static int restartup;
 	public static int restartupp;
 	public static int tutolimit;
-	public static bool misssion;
+	public static bool mission;
 	public static bool GameOver;
 	public static bool optionopen;
 	public static bool closeopen;
@@ -25,8 +25,8 @@ public static class sigle {
 	public static bool carmeracenter;
 
 	static sigle () {
-		selectedpointttt = PlayerPrefs.GetInt ("selecpoint1");
-		selectedpoint = selectedpointttt;
+		pointtotal = PlayerPrefs.GetInt ("selecpoint1");
+		selectedpoint = pointtotal;
 	}
 
 	/// <summary>

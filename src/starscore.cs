@@ -10,16 +10,16 @@ public class starscore : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		nscore = sigle.selectedpointttt;
+		nscore = sigle.pointtotal;
 		// Starting at 0 while the text is already set means a first score of 0 needs no update.
 		oldScore = 0;
-		scoretext.text = sigle.selectedpointttt.ToString ();
+		scoretext.text = sigle.pointtotal.ToString ();
 	}
 	void Update(){
-		nscore = sigle.selectedpointttt;
+		nscore = sigle.pointtotal;
 
 		if (nscore != oldScore) {
-			scoretext.text = sigle.selectedpointttt.ToString ();
+			scoretext.text = sigle.pointtotal.ToString ();
 			oldScore = nscore;
 
 		}

@@ -24,9 +24,9 @@ public class HostTests
     {
         string prefs = Path.GetTempFileName();
         File.WriteAllText(prefs, "i\tselecpoint1\t42\n");
-        string output = Start(prefs, "show player\nshow sigle.selectedpointttt\nclick mainstart\nframes 120\nshow player\nshow planetgrawaguidetime(Clone)\nquit\n");
+        string output = Start(prefs, "show player\nshow sigle.pointtotal\nclick mainstart\nframes 120\nshow player\nshow planetgrawaguidetime(Clone)\nquit\n");
         Assert.Contains("> player at (0.00, 2.22, 10.00) active", output);
-        Assert.Contains("> sigle.selectedpointttt = 42", output);
+        Assert.Contains("> sigle.pointtotal = 42", output);
         Assert.Contains("> player at (0.00, 10.76, 10.00) active", output);
         Assert.Contains("> planetgrawaguidetime(Clone) at (1.65, 17.00, 10.00) active", output);
         File.Delete(prefs);

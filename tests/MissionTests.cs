@@ -45,7 +45,7 @@ public class MissionTests
     {
         using var game = Start17();
         game.Frames(150);
-        Assert.True(sigle.misssion);
+        Assert.True(sigle.mission);
         Assert.False(game.Find("scorecanvas").activeSelf);
         Assert.Equal(17, generater.i);
         Assert.True(sigle.gamepoint >= 1);
@@ -95,7 +95,7 @@ public class MissionTests
         game.Frames(150); // the camera settles, then a tap starts the run
         game.Run("press"); game.Frames(1); game.Run("release");
         game.Frames(100);
-        Assert.True(sigle.misssion);
+        Assert.True(sigle.mission);
         Assert.Equal(18, generater.i);
         Assert.True(game.Find("mplanet2graw(Clone)").activeSelf); // mission 18's cluster is laid out
         Assert.True(sigle.gamepoint >= 1);

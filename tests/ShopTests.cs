@@ -8,7 +8,7 @@ public class ShopTests
     static Game InShop(int points, params (string, object)[] saved)
     {
         var game = new Game(1, saved);
-        sigle.selectedpointttt = points;
+        sigle.pointtotal = points;
         PlayerPrefs.SetInt("selecpoint1", points);
         game.Click("shop");
         game.Frames(90);
