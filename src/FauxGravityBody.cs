@@ -87,9 +87,9 @@ public class FauxGravityBody : Singleton<FauxGravityBody> {
       }
     }
     /// <summary>
-    /// Recolours the nearest planet and the player's trail to match the selected character (adad 1
-    /// to 14), then moves the gravity particles onto it. Any other adad value keeps the previous
-    /// colour.
+    /// Recolours the nearest planet and the player's trail to match the selected character
+    /// (characternumber 1 to 14), then moves the gravity particles onto it. Any other characternumber
+    /// value keeps the previous colour.
     /// </summary>
     public void resetcolor()
     {
@@ -102,75 +102,75 @@ public class FauxGravityBody : Singleton<FauxGravityBody> {
                 // Score and glow changes happen only on the nearest planet, exactly once per call.
                 go.GetComponent<planetglow>().changep();
                 go.GetComponent<planetglow>().scoreup();
-                if(startcharecter.adad==1)
+                if(startcharecter.characternumber==1)
                 {
                     trailcolor = new Color(0.9451f,0.3529f,0.1412f,1.0f);
                     rend.color = new Color(0.9451f,0.3529f,0.1412f,1.0f);
                 }
-                if(startcharecter.adad==2)
+                if(startcharecter.characternumber==2)
                 {
                     trailcolor = new Color(0.03137f,0.94902f,0.9451f,1.0f); 
                     rend.color = new Color(0.03137f,0.94902f,0.9451f,1.0f);
                 }
-                if(startcharecter.adad==3)
+                if(startcharecter.characternumber==3)
                 {
                     trailcolor = new Color(0.9253f,0.0941f,0.4235f,1.0f);
                     rend.color = new Color(0.9253f,0.0941f,0.4235f,1.0f);
                 }
-                if(startcharecter.adad==4)
+                if(startcharecter.characternumber==4)
                 {
                     trailcolor = new Color(0.09019608f,0.76862746f,0.52156866f,1.0f);  
                     rend.color = new Color(0.09019608f,0.76862746f,0.52156866f,1.0f);
                 }
-                if(startcharecter.adad==5)
+                if(startcharecter.characternumber==5)
                 {
                     trailcolor = new Color(0.9254902f,0.31764707f,0.0f,1.0f);
                     rend.color = new Color(0.9254902f,0.31764707f,0.0f,1.0f);
                 }
-                if(startcharecter.adad==6)
+                if(startcharecter.characternumber==6)
                 {
                     trailcolor = new Color(0.3764706f,0.26666668f,0.9607843f,1.0f);
                     rend.color = new Color(0.3764706f,0.26666668f,0.9607843f,1.0f);
                 }
-                if(startcharecter.adad==7)
+                if(startcharecter.characternumber==7)
                 {
                     trailcolor = new Color(0.827451f,0.14117648f,0.05882353f,1.0f);
                     rend.color = new Color(0.827451f,0.14117648f,0.05882353f,1.0f);
                 }
-                if(startcharecter.adad==8)
+                if(startcharecter.characternumber==8)
                 {
                     trailcolor = new Color(0.9843137f,0.83137256f,0.23137255f,1.0f);   
                     rend.color = new Color(0.9843137f,0.83137256f,0.23137255f,1.0f);
                 }
-                if(startcharecter.adad==9)
+                if(startcharecter.characternumber==9)
                 {
                     trailcolor = new Color(0.9137255f,0.14117648f,0.93333334f,1.0f);
                     rend.color = new Color(0.9137255f,0.14117648f,0.93333334f,1.0f);
 
                 }
-                if(startcharecter.adad==10)
+                if(startcharecter.characternumber==10)
                 {
                     // This colour has a green component above 1. In the default low dynamic range,
                     // colour values above 1 are clamped when displayed.
                     trailcolor = new Color(0.92156863f,1.2862746f,0.0f,1.0f);
                     rend.color = new Color(0.92156863f,1.2862746f,0.0f,1.0f);
                 }
-                if(startcharecter.adad==11)
+                if(startcharecter.characternumber==11)
                 {
                     trailcolor = new Color(0.9254902f,0.09411765f,0.42352942f,1.0f);
                     rend.color = new Color(0.9254902f,0.09411765f,0.42352942f,1.0f);
                 }
-                if(startcharecter.adad==12)
+                if(startcharecter.characternumber==12)
                 {
                     trailcolor = new Color(0.0f,0.34901962f,1f,1.0f);  
                     rend.color = new Color(0.0f,0.34901962f,1f,1.0f);
                 }
-                if(startcharecter.adad==13)
+                if(startcharecter.characternumber==13)
                 {
                     trailcolor = new Color(1f,0.0f,0.3372549f,1.0f);
                     rend.color = new Color(1f,0.0f,0.3372549f,1.0f);
                 }
-                if(startcharecter.adad==14)
+                if(startcharecter.characternumber==14)
                 {
                     trailcolor = new Color(0.9372549f,0.0f,0.8156863f,1.0f);
                     rend.color = new Color(0.9372549f,0.0f,0.8156863f,1.0f);

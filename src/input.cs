@@ -13,13 +13,13 @@ public class input : MonoBehaviour {
 	}
 	/// <summary>
 	/// Clicking this collider opens the options through the menu singleton and sets
-	/// soundoption.ddda to 1.
+	/// soundoption.optionstate to 1.
 	/// </summary>
 	void OnMouseDown()
     {
 		menu.Instance.option2();
 		  Debug.Log("ffffffffffffffffffffffffff");
-		  soundoption.ddda = 1;
+		  soundoption.optionstate = 1;
     
     }
 }

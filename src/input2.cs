@@ -17,7 +17,7 @@ public class input2 : MonoBehaviour {
     {
 		menu.Instance.option2();
 		 
-		soundoption.ddda=1;
+		soundoption.optionstate=1;
     
     }
 }

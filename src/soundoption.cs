@@ -4,17 +4,17 @@ using DG;
 using DG.Tweening;
 
 /// <summary>
-/// Plays one of two clips when the option panel opens and closes, driven by the static ddda flag
-/// rather than by menu events.
+/// Plays one of two clips when the option panel opens and closes, driven by the static optionstate
+/// flag rather than by menu events.
 /// </summary>
 public class soundoption : MonoBehaviour {
-public static int ddda;
+public static int optionstate;
 public AudioClip SopClip = null;
 public AudioClip SopClip1 = null;
 	// Use this for initialization
 	void Start () {
 	
-		ddda = 1;
+		optionstate = 1;
 
 		StartCoroutine (soundop ());
 
@@ -24,16 +24,16 @@ public AudioClip SopClip1 = null;
 		Singleton<menu>.Instance.option1 ();
 		sigle.optionopen = true;
 
-		ddda = 2;
+		optionstate = 2;
 
 	}
 
 	private IEnumerator soundop(){
 		while (true) {
 		
-			// ddda 2 means opened; soundop waits for it, then soundop1 waits for the close and
+			// optionstate 2 means opened; soundop waits for it, then soundop1 waits for the close and
 			// returns here, so every open and close plays one clip.
-			if (ddda == 2) {
+			if (optionstate == 2) {
 				if (effectsound.soundban == 1f) {
 					GetComponent<AudioSource> ().clip = SopClip;
 					GetComponent<AudioSource>().Play ();
@@ -48,7 +48,7 @@ public AudioClip SopClip1 = null;
 	}
 	private IEnumerator soundop1(){
 		while (true) {
-			if (ddda == 1) {
+			if (optionstate == 1) {
 				if (effectsound.soundban == 1f) {
 					GetComponent<AudioSource> ().clip = SopClip1;
 					GetComponent<AudioSource>().Play ();
