@@ -3,13 +3,13 @@ using Random = UnityEngine.Random;
 using UnityEngine;
 
 /// <summary>
-/// Obstacle that drifts toward the tagged planet while checkhyper1 is set, is handed back to the
-/// pool once it lies 800 units or more below the planet, and ends the round when it hits the planet
+/// Obstacle that drifts toward the tagged player while checkhyper1 is set, is handed back to the
+/// pool once it lies 800 units or more below the player, and ends the round when it hits the player
 /// outside boost mode.
 /// </summary>
 public class deadline : Singleton<deadline>
 {
-    Transform planetp;
+    Transform player;
     Transform planetp1;
     private SphereCollider shphetc;
     private Vector3 endposition;
@@ -30,7 +30,7 @@ public class deadline : Singleton<deadline>
         fgn = 1;
         fge = 1;
         deadlineover = 0;
-        planetp = GameObject.FindWithTag("ppppp").transform;
+        player = GameObject.FindWithTag("ppppp").transform;
         planetp1 = gameObject.transform;
         shphetc=gameObject.GetComponent<SphereCollider>();
     }
@@ -39,7 +39,7 @@ public class deadline : Singleton<deadline>
     void Update()
     {
 
-        // With hyper at 2 the collider becomes a trigger, so a planet contact goes to
+        // With hyper at 2 the collider becomes a trigger, so a player contact goes to
         // OnTriggerEnter (effect and recycle) instead of OnCollisionEnter; with hyper at 1 solid
         // collisions resume. Any other hyper value leaves the last setting in place.
         if (controlv3.hyper == 2f)
@@ -51,10 +51,10 @@ public class deadline : Singleton<deadline>
             shphetc.isTrigger = false;
         }
 
-        // Recycle test: with the planet at y = 1000, an obstacle at y = 150 gives 950 and stays,
+        // Recycle test: with the player at y = 1000, an obstacle at y = 150 gives 950 and stays,
         // while one at y = 200 gives 1000 and is freed.
         deadlineover = planetp1.position.y + 800f;
-        if (deadlineover <= planetp.position.y)
+        if (deadlineover <= player.position.y)
         {
             // A direct child named "platibl" means the child registered in gos is child 0;
             // otherwise it is the first grandchild. The index paths assume that hierarchy.
@@ -75,15 +75,15 @@ public class deadline : Singleton<deadline>
         }
         if (controlv3.checkhyper1)
         {
-            // Only moves while the obstacle is at or above the planet's height, so it never drifts
+            // Only moves while the obstacle is at or above the player's height, so it never drifts
             // after passing it.
-            if (deadlineover - 800f >= planetp.position.y)
+            if (deadlineover - 800f >= player.position.y)
             {
             // The step of 0.4 units per frame is scaled by Time.timeScale, so a paused game
             // (timeScale 0) also stops the drift.
             gameObject.transform.position = Vector3.MoveTowards(
             gameObject.transform.position,
-           planetp.position, 0.4f * Time.timeScale
+           player.position, 0.4f * Time.timeScale
             );
             }
         }
@@ -149,7 +149,7 @@ public class deadline : Singleton<deadline>
 
     void OnCollisionEnter(Collision other)
     {
-        // A solid hit (hyper 1) on the planet ends the round.
+        // A solid hit (hyper 1) by the player ends the round.
         if (controlv3.hyper == 1f)
         {
 
@@ -188,7 +188,7 @@ public class deadline : Singleton<deadline>
             if (other.gameObject.CompareTag("ppppp"))
             {
 
-                // In boost mode a planet contact clears the game-over flag instead of ending the
+                // In boost mode a player contact clears the game-over flag instead of ending the
                 // round.
                 sigle.GameOver = false;
             }

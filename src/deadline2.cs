@@ -3,7 +3,7 @@ using System.Collections;
 using Random = UnityEngine.Random;
 
 /// <summary>
-/// Variant with a box collider that never moves or recycles itself; it only reacts to planet
+/// Variant with a box collider that never moves or recycles itself; it only reacts to player
 /// contact.
 /// </summary>
 public class deadline2 : MonoBehaviour

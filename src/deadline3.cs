@@ -8,7 +8,7 @@ using Random = UnityEngine.Random;
 /// </summary>
 public class deadline3 : MonoBehaviour
 {
-    Transform planetp;
+    Transform player;
     Transform planetp1;
     private SphereCollider shphetc;
     private Vector3 endposition;
@@ -24,7 +24,7 @@ public class deadline3 : MonoBehaviour
     {
         fgn = 1;
         fge = 1;
-        planetp = GameObject.FindWithTag("ppppp").transform;
+        player = GameObject.FindWithTag("ppppp").transform;
         planetp1 = gameObject.transform;
         shphetc = gameObject.GetComponent<SphereCollider>();
     }
@@ -43,8 +43,8 @@ public class deadline3 : MonoBehaviour
         }
 
         deadlineover = planetp1.position.y + 800f;
-        // Freed once the planet is 800 or more units above it, same rule as deadline.
-        if (deadlineover <= planetp.position.y)
+        // Freed once the player is 800 or more units above it, same rule as deadline.
+        if (deadlineover <= player.position.y)
         {
             ObjectPoolManager.Instance.Free(gameObject);
 
@@ -53,14 +53,14 @@ public class deadline3 : MonoBehaviour
             ObjectPoolManager.Instance.gos.Remove(gameObject.transform.GetChild(1).GetChild(0).GetChild(0).gameObject);
             ObjectPoolManager.Instance.gos.Remove(gameObject.transform.GetChild(0).gameObject);
         }
-        // Unlike deadline, movement here has no height check, so it follows the planet even after
+        // Unlike deadline, movement here has no height check, so it follows the player even after
         // passing it.
         if (controlv3.checkhyper1)
         {
 
             gameObject.transform.position = Vector3.MoveTowards(
             gameObject.transform.position,
-           planetp.position, 0.4f * Time.timeScale
+           player.position, 0.4f * Time.timeScale
             );
         }
 

@@ -8,7 +8,7 @@ using Random = UnityEngine.Random;
 /// </summary>
 public class deadline4 : MonoBehaviour
 {
-    Transform planetp;
+    Transform player;
     Transform planetp1;
     private SphereCollider shphetc;
     private Vector3 endposition;
@@ -27,7 +27,7 @@ public class deadline4 : MonoBehaviour
         fgn = 1;
         fge = 1;
         deadlineover = 0;
-        planetp = GameObject.FindWithTag("ppppp").transform;
+        player = GameObject.FindWithTag("ppppp").transform;
         planetp1 = gameObject.transform;
         shphetc = gameObject.GetComponent<SphereCollider>();
     }
@@ -36,7 +36,7 @@ public class deadline4 : MonoBehaviour
     {
         // 800-unit recycle distance, as in deadline; here it only updates gos, with no Free call.
         deadlineover = planetp1.position.y + 800f;
-        if (deadlineover <= planetp.position.y)
+        if (deadlineover <= player.position.y)
         {
             Transform go = gameObject.transform.Find("platibl");
             if (go != null)
@@ -58,7 +58,7 @@ public class deadline4 : MonoBehaviour
         {
             gameObject.transform.position = Vector3.MoveTowards(
             gameObject.transform.position,
-           planetp.position, 0.4f * Time.timeScale
+           player.position, 0.4f * Time.timeScale
             );
 
         }

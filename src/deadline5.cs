@@ -8,7 +8,7 @@ using Random = UnityEngine.Random;
 /// </summary>
 public class deadline5 : MonoBehaviour
 {
-    Transform planetp;
+    Transform player;
     Transform planetp1;
     private SphereCollider shphetc;
     private Vector3 endposition;
@@ -24,7 +24,7 @@ public class deadline5 : MonoBehaviour
     {
         fgn = 1;
         fge = 1;
-        planetp = GameObject.FindWithTag("ppppp").transform;
+        player = GameObject.FindWithTag("ppppp").transform;
         planetp1 = gameObject.transform;
         shphetc = gameObject.GetComponent<SphereCollider>();
     }
@@ -43,9 +43,9 @@ public class deadline5 : MonoBehaviour
         }
 
         deadlineover = planetp1.position.y + 800f;
-        // Freed at 800 or more below the planet; all four pieces are taken out of gos so the pool
+        // Freed at 800 or more below the player; all four pieces are taken out of gos so the pool
         // manager keeps none of them.
-        if (deadlineover <= planetp.position.y)
+        if (deadlineover <= player.position.y)
         {
             ObjectPoolManager.Instance.Free(gameObject);
 
@@ -60,7 +60,7 @@ public class deadline5 : MonoBehaviour
 
             gameObject.transform.position = Vector3.MoveTowards(
             gameObject.transform.position,
-           planetp.position, 0.4f * Time.timeScale
+           player.position, 0.4f * Time.timeScale
             );
         }
 

@@ -7,7 +7,7 @@ using Random = UnityEngine.Random;
 /// </summary>
 public class deadline6 : MonoBehaviour
 {
-    Transform planetp;
+    Transform player;
     Transform planetp1;
     private SphereCollider shphetc;
     private Vector3 endposition;
@@ -23,7 +23,7 @@ public class deadline6 : MonoBehaviour
     {
         fgn = 1;
         fge = 1;
-        planetp = GameObject.FindWithTag("ppppp").transform;
+        player = GameObject.FindWithTag("ppppp").transform;
         planetp1 = gameObject.transform;
         shphetc = gameObject.GetComponent<SphereCollider>();
     }
@@ -43,7 +43,7 @@ public class deadline6 : MonoBehaviour
 
         deadlineover = planetp1.position.y + 800f;
         // 800-unit recycle rule; the three pieces leave gos along with the freed obstacle.
-        if (deadlineover <= planetp.position.y)
+        if (deadlineover <= player.position.y)
         {
             ObjectPoolManager.Instance.Free(gameObject);
 
@@ -57,7 +57,7 @@ public class deadline6 : MonoBehaviour
 
             gameObject.transform.position = Vector3.MoveTowards(
             gameObject.transform.position,
-           planetp.position, 0.4f * Time.timeScale
+           player.position, 0.4f * Time.timeScale
             );
         }
 

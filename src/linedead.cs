@@ -8,7 +8,7 @@ public class linedead : MonoBehaviour
     private void Start()
     {
         // Expects exactly one active object tagged "ppppp" when this starts; otherwise it throws.
-        this.planetp = GameObject.FindWithTag("ppppp").transform;
+        this.player = GameObject.FindWithTag("ppppp").transform;
         this.planetp1 = base.gameObject.transform;
     }
 
@@ -16,7 +16,7 @@ public class linedead : MonoBehaviour
     {
     }
 
-    private Transform planetp;
+    private Transform player;
 
     private Transform planetp1;
 
