@@ -3,7 +3,7 @@ using System.Collections;
 
 /// <summary>
 /// The trail stays hidden until the tagged player climbs to y 7.2. After that, it follows the phase
-/// in controlvthree.pangle.
+/// in controlv3.pangle.
 /// </summary>
 public class trail : Singleton<trail>
 {

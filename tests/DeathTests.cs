@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Issue 9: die, see the game-over screen, and go on (return, retry, continue).
+// Die, see the game-over screen, and go on (return, retry, continue).
 public class DeathTests
 {
     // Seed 3: without swinging the player drifts into the next obstacle (score 1); swinging first

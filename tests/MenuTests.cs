@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Issue 10: pause, options, sound switches, exit dialog, info and credits, as a player clicks them.
+// Pause, options, sound switches, exit dialog, info and credits, as a player clicks them.
 public class MenuTests
 {
     static string Playing(Game game, string name) => game.Get<AudioSource>(name).playing?.name;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Issue 12: missions - open, play, fail, reach the goal, next, back.
+// Missions: open, play, fail, reach the goal, next, back.
 public class MissionTests
 {
     // Opens the mission screen and starts mission 17 (mainstart1); seed 3.

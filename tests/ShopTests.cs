@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Issue 11: the shop, with points saved from earlier runs.
+// The shop, with points saved from earlier runs.
 public class ShopTests
 {
     // sigle reads the saved points only when the program starts; the harness keeps one process.
